@@ -1,0 +1,9 @@
+using System;
+
+namespace Parameter.Item.Stack
+{
+    [Serializable]
+    public class SpecStackTool : Spec
+    {
+    }
+}

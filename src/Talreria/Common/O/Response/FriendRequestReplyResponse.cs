@@ -1,0 +1,42 @@
+using System.Collections;
+using System.Collections.Generic;
+using MsgPack;
+using Talreria.Common;
+
+namespace Talreria.Common.O.Response
+{
+    /// <summary>
+    /// Header-only reply to a friend request answer. ToObject needs a non-null Header.
+    /// </summary>
+    public class FriendRequestReplyResponse : Response
+    {
+        public FriendRequestReplyResponse() : base()
+        {
+        }
+
+        public static FriendRequestReplyResponse FromObject(IDictionary<string, object> pack)
+        {
+            FriendRequestReplyResponse dataInfo = new FriendRequestReplyResponse();
+            if (pack == null)
+            {
+                return dataInfo;
+            }
+
+            string key;
+            key = "head";
+            if (pack.ContainsKey(key) && pack[key] != null)
+            {
+                dataInfo.Header = ResponseHeader.FromObject(pack[key] as IDictionary<string, object>);
+            }
+            
+            return dataInfo;
+        }
+
+        public override IDictionary<string, object> ToObject()
+        {
+            IDictionary<string, object> pack = new Dictionary<string, object>();
+            pack.Add("head", Header.ToObject());
+            return pack;
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System;
+using MsgPack;
+namespace Talreria.Common.O.Response
+{
+    /// <summary>
+    /// Friend request list with the same layout as the for-me reply: a list of FriendRequestParam
+    /// under "a".
+    /// </summary>
+    public class GetFriendRequestListResponse : Talreria.Common.O.Response.Response
+    {
+        public List<Talreria.Common.O.Friend.FriendRequestParam> friendRequestParams;
+
+        public GetFriendRequestListResponse()
+        {
+        }
+        
+        public static Talreria.Common.O.Response.GetFriendRequestListResponse FromObject(
+            IDictionary<string, object> pack)
+        {
+            Talreria.Common.O.Response.GetFriendRequestListResponse result =
+                new Talreria.Common.O.Response.GetFriendRequestListResponse();
+            if ((pack == null))
+            {
+                return result;
+            }
+            string key = "head";
+            if ((pack.ContainsKey(key) && (pack[key] != null)))
+            {
+                result.Header =
+                    Talreria.Common.O.Response.ResponseHeader.FromObject((pack[key] as IDictionary<string, object>));
+            }
+            key = "a";
+            if ((pack.ContainsKey(key) && (pack[key] != null)))
+            {
+                // The cast to IList<object> must succeed, or Count throws.
+                IList<object> result0 = (pack[key] as IList<object>);
+                result.friendRequestParams = new List<Talreria.Common.O.Friend.FriendRequestParam>();
+                for (int index = 0; (index < result0.Count); index = (index + 1))
+                {
+                    result.friendRequestParams.Add(
+                        Talreria.Common.O.Friend.FriendRequestParam.FromObject((result0[index] as IDictionary<string, object>)));
+                }
+            }
+            return result;
+        }
+        
+        /// <summary>
+        /// Always writes "a". A null list goes out as an empty array.
+        /// </summary>
+        public override IDictionary<string, object> ToObject()
+        {
+            IDictionary<string, object> pack = new Dictionary<string, object>();
+            pack.Add("head", Header.ToObject());
+            List<IDictionary<string, object>> result0 = new List<IDictionary<string, object>>();
+            if ((friendRequestParams != null))
+            {
+                foreach (Talreria.Common.O.Friend.FriendRequestParam result1 in friendRequestParams)
+                {
+                    result0.Add(result1.ToObject());
+                }
+            }
+            pack.Add("a", result0);
+            return pack;
+        }
+    }
+}
