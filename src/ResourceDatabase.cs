@@ -58,6 +58,11 @@ public class ResourceDatabase
 		Max = 2,
 	}
 
+	public enum PlayerVoiceType
+	{
+		UI_PLAYEREX_LIMITOVERHIT,
+	}
+
 	/// <summary>
 	/// This enum has no Min or Max bounds and is not covered by the loop pattern above.
 	/// </summary>

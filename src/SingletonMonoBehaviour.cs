@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Oxv3;
 
 /**
  * @file SingletonMonoBehaviour.h

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using Oxt;
-using Oxv3;
 
 using Contents.Regulation.BuildParameter_Accessory;
 

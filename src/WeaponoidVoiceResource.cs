@@ -5,7 +5,6 @@
  */
 
 
-using CsvReader;
 
 
 /**  

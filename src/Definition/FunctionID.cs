@@ -418,6 +418,8 @@ namespace Definition
 
         AttrPATEStrengthen_Probability,
 
+        Normal,
+
         /// <summary>
         /// SpecialAction, PhotonArts and Technic are pinned to 997 to 999 so their values stay
         /// fixed however many kinds are added above; the implicit run must stay below 997 or it

@@ -124,9 +124,8 @@ namespace Typedefine
 			uint upper = 0u;
 			for (int j = 0; j < numerator.param.Length; j++)
 			{
-				// With remove set, the walk uses the depleted main weights. Otherwise it uses
-				// backup.
-				weight = numerator[j, remove];
+				// The walk uses the same main weights that the total was summed from.
+				weight = numerator[j, true];
 				upper += weight;
 				if (Macro.IS_PROBABILITY_RANGE(pick, lower, upper))
 				{

@@ -1,0 +1,57 @@
+using System;
+using System.Globalization;
+
+namespace MsgPack
+{
+	/// <summary>
+	/// An unpacked number comes in whatever width its encoding chose (byte, sbyte, short, int,
+	/// long, ulong, float, ...); these read it as the width that the model holds, wrapping as a
+	/// cast does, so a bit-packed value keeps its bits.
+	/// </summary>
+	public static class TypeConv
+	{
+		public static byte toByte(this object value)
+		{
+			return unchecked((byte)toULong(value));
+		}
+
+		public static short toShort(this object value)
+		{
+			return unchecked((short)toULong(value));
+		}
+
+		public static ushort toUShort(this object value)
+		{
+			return unchecked((ushort)toULong(value));
+		}
+
+		public static int toInt(this object value)
+		{
+			return unchecked((int)toULong(value));
+		}
+
+		public static uint toUInt(this object value)
+		{
+			return unchecked((uint)toULong(value));
+		}
+
+		public static long toLong(this object value)
+		{
+			return unchecked((long)toULong(value));
+		}
+
+		public static ulong toULong(this object value)
+		{
+			if (value is ulong)
+			{
+				return (ulong)value;
+			}
+			return unchecked((ulong)Convert.ToInt64(value, CultureInfo.InvariantCulture));
+		}
+
+		public static double toDouble(this object value)
+		{
+			return Convert.ToDouble(value, CultureInfo.InvariantCulture);
+		}
+	}
+}

@@ -1,0 +1,142 @@
+// Stand-in for the game engine's GameObject, Component, Transform and MonoBehaviour: not the
+// engine. AddComponent runs the component's Awake as the engine does, and SendMessage calls the
+// named method on the object's components (how the engine delivers Start and native callbacks).
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public class GameObject : Object
+	{
+		private readonly List<Component> components = new List<Component>();
+
+		public GameObject() : this("GameObject")
+		{
+		}
+
+		public GameObject(string name)
+		{
+			this.name = name;
+			transform = Attach(new Transform());
+		}
+
+		public Transform transform { get; private set; }
+
+		public T AddComponent<T>() where T : Component
+		{
+			T component = Attach((T)Activator.CreateInstance(typeof(T), true));
+			Invoke(component, "Awake", null);
+			return component;
+		}
+
+		public T GetComponent<T>() where T : Component
+		{
+			foreach (Component component in components)
+			{
+				if (component is T)
+				{
+					return (T)component;
+				}
+			}
+			return null;
+		}
+
+		public void SendMessage(string methodName)
+		{
+			Deliver(methodName, null);
+		}
+
+		public void SendMessage(string methodName, object value)
+		{
+			Deliver(methodName, new object[] { value });
+		}
+
+		private void Deliver(string methodName, object[] args)
+		{
+			foreach (Component component in components.ToArray())
+			{
+				Invoke(component, methodName, args);
+			}
+		}
+
+		private T Attach<T>(T component) where T : Component
+		{
+			component.gameObject = this;
+			components.Add(component);
+			return component;
+		}
+
+		internal void Detach(Component component)
+		{
+			components.Remove(component);
+		}
+
+		internal override void OnDestroyed()
+		{
+			foreach (Component component in components.ToArray())
+			{
+				Destroy(component);
+			}
+		}
+
+		private static bool Invoke(Component component, string methodName, object[] args)
+		{
+			int count = (args == null) ? 0 : args.Length;
+			for (Type type = component.GetType(); type != null; type = type.BaseType)
+			{
+				foreach (MethodInfo method in type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (method.Name == methodName && method.GetParameters().Length == count)
+					{
+						method.Invoke(component, args);
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+	}
+
+	public class Component : Object
+	{
+		public GameObject gameObject { get; internal set; }
+
+		public Transform transform
+		{
+			get { return gameObject.transform; }
+		}
+
+		public T GetComponent<T>() where T : Component
+		{
+			return gameObject.GetComponent<T>();
+		}
+
+		internal override void OnDestroyed()
+		{
+			if (!ReferenceEquals(gameObject, null))
+			{
+				gameObject.Detach(this);
+			}
+		}
+	}
+
+	public class Transform : Component
+	{
+		private Vector3 scale = Vector3.one;
+
+		public Vector3 localScale
+		{
+			get { return scale; }
+			set { scale = value; }
+		}
+	}
+
+	public class Behaviour : Component
+	{
+	}
+
+	public class MonoBehaviour : Behaviour
+	{
+	}
+}

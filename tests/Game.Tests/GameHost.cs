@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// Starts the program as the host example does: the engine's folders in a temp folder, an
+	/// object carrying GameMain, then Start. DataPathUtility resolves its folders once per
+	/// process, so every start uses the same folder, emptied first; any GameMain of an earlier
+	/// test is destroyed.
+	/// </summary>
+	public static class GameHost
+	{
+		private static readonly string root = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+		public static GameObject Current { get; private set; }
+
+		public static string Log { get; private set; }
+
+		public static GameObject Start()
+		{
+			if (Current != null)
+			{
+				UnityEngine.Object.Destroy(Current);
+			}
+			if (Directory.Exists(root))
+			{
+				Directory.Delete(root, true);
+			}
+			Application.persistentDataPath = Path.Combine(root, "files");
+			Application.temporaryCachePath = Path.Combine(root, "cache");
+			Directory.CreateDirectory(Application.persistentDataPath);
+			Directory.CreateDirectory(Application.temporaryCachePath);
+			Application.platform = RuntimePlatform.Android;
+
+			TextWriter console = Console.Out;
+			StringWriter log = new StringWriter();
+			Console.SetOut(log);
+			try
+			{
+				Current = new GameObject("GameMain");
+				Current.AddComponent<GameMain>();
+				Current.SendMessage("Start");
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+			Log = log.ToString();
+			return Current;
+		}
+	}
+}
