@@ -80,7 +80,7 @@ namespace UnityEngine
 			}
 		}
 
-		private static bool Invoke(Component component, string methodName, object[] args)
+		private static void Invoke(Component component, string methodName, object[] args)
 		{
 			int count = (args == null) ? 0 : args.Length;
 			for (Type type = component.GetType(); type != null; type = type.BaseType)
@@ -90,11 +90,10 @@ namespace UnityEngine
 					if (method.Name == methodName && method.GetParameters().Length == count)
 					{
 						method.Invoke(component, args);
-						return true;
+						return;
 					}
 				}
 			}
-			return false;
 		}
 	}
 
