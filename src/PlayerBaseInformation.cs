@@ -105,7 +105,7 @@ public static class PlayerBaseInformation
 		// Treated as a cast colour scheme when the server says Cast outright, or says Unknown and
 		// the race is Cast. A non-cast race with an explicit Cast scheme still counts, and so does
 		// a cast with Unknown.
-		bool num = (_charaInfo.color_change_type == Talreria.Common.O.Character.ColorChangeType.Unknown && _charaInfo.racetype == Talreria.Common.O.Character.RaceType.Cast) || _charaInfo.color_change_type == Talreria.Common.O.Character.ColorChangeType.Cast;
+		bool num = (_charaInfo.color_change_type == Talreria.Common.O.Character.ColorChangeType.None && _charaInfo.racetype == Talreria.Common.O.Character.RaceType.Cast) || _charaInfo.color_change_type == Talreria.Common.O.Character.ColorChangeType.Cast;
 		// Male casts keep their SubColor2.Z whatever colour-change type arrives, so the two flags
 		// are checked separately rather than folded into one.
 		bool flag = _charaInfo.racetype == Talreria.Common.O.Character.RaceType.Cast && _charaInfo.sextype == Talreria.Common.O.Character.SexType.Male;

@@ -112,7 +112,7 @@ namespace QuestSerializer {
       information.BossIncident.EnemyNum4 = 0;
       information.BossIncident.EnemyNum5 = 0;
       // Enemy slots stay at zero unless the server reports something other than Ungenerated.
-      if (!quest.bossIncidentGen.Equals(Talreria.Common.O.Quest.IncidentGen.Ungenerated)) {
+      if (!quest.bossIncidentGen.Equals(Talreria.Common.O.Quest.IncidentGen.None)) {
         int index = 0;
         // Only the first five enemies are kept, one per numbered slot. Any further entries are
         // counted and then dropped.
@@ -230,7 +230,7 @@ namespace QuestSerializer {
           grid.DropItemMasterNO = fieldRow.dropItem.IsNull() ? (ulong)0 : fieldRow.dropItem.masterNo;
           // Anything but a regular drop is marked rare as 1. A null drop item gives 0, the same
           // value as a regular drop.
-          grid.DropItemRare = fieldRow.dropItem.IsNull() ? (byte)0 : (byte)(fieldRow.dropItem.dropType.Equals(Talreria.Common.O.Item.DropType.DropTypeRegular) ? 0 : 1);
+          grid.DropItemRare = fieldRow.dropItem.IsNull() ? (byte)0 : (byte)(fieldRow.dropItem.dropType.Equals(Talreria.Common.O.Quest.DropType.Normal) ? 0 : 1);
           grid.DropItemParam0 = fieldRow.dropItem.IsNull() ? 0 : fieldRow.dropItem.param0;
           grid.DropItemParam1 = fieldRow.dropItem.IsNull() ? 0 : fieldRow.dropItem.param1;
           grid.DropItemParam2 = fieldRow.dropItem.IsNull() ? 0 : fieldRow.dropItem.param2;
@@ -376,7 +376,7 @@ namespace QuestSerializer {
           // ドロップ入手物情報
           //
           grid.DropItemMasterNO = fieldRow.dropItem.IsNull() ? (ulong)0 : fieldRow.dropItem.masterNo;
-          grid.DropItemRare = fieldRow.dropItem.IsNull() ? (byte)0 : (byte)(fieldRow.dropItem.dropType.Equals(Talreria.Common.O.Item.DropType.DropTypeRegular) ? 0 : 1);
+          grid.DropItemRare = fieldRow.dropItem.IsNull() ? (byte)0 : (byte)(fieldRow.dropItem.dropType.Equals(Talreria.Common.O.Quest.DropType.Normal) ? 0 : 1);
           grid.DropItemParam0 = fieldRow.dropItem.IsNull() ? 0 : fieldRow.dropItem.param0;
           grid.DropItemParam1 = fieldRow.dropItem.IsNull() ? 0 : fieldRow.dropItem.param1;
           grid.DropItemParam2 = fieldRow.dropItem.IsNull() ? 0 : fieldRow.dropItem.param2;

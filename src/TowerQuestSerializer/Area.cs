@@ -120,7 +120,7 @@ namespace TowerQuestSerializer
                 // empty.
                 foreach(BlockAddCondition condition in summary.blockConditions)
                 {
-                    if(condition.conditionType == Talreria.Common.O.Quest.AddCondition.Non)
+                    if(condition.conditionType == Talreria.Common.O.Quest.AddCondition.None)
                     {
                         continue;
                     }

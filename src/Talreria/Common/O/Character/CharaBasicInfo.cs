@@ -215,11 +215,11 @@ namespace Talreria.Common.O.Character
 
 		/// <summary>
 		/// Only the male base numbers 20000 and 30000 count as "no costume". Any sex other than
-		/// MALE is checked against 30000.
+		/// Male is checked against 30000.
 		/// </summary>
 		public bool IsCostumeNone()
 		{
-			if (this.sextype == SexType.MALE)
+			if (this.sextype == SexType.Male)
 			{
 				return this.selecttype_mainparts == 20000;
 			}

@@ -112,8 +112,8 @@ namespace Talreria.Common.O.Item
 		public byte pso2Equipment; // 装備品であるか否か
 		public long saleValue; // NPC売却時の値段
 		/// <summary>
-		/// Kept as an int, unlike the other flags. TypeConv.toInt is used for it in both
-		/// directions.
+		/// Kept as an int, unlike the other flags. FromObject reads it through TypeConv.toInt and
+		/// ToObject writes the int as it stands.
 		/// </summary>
 		public int paidScratchFlag;            // スクラッチに含まれるか否か
 

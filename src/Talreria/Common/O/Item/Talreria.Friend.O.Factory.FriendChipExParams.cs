@@ -1,4 +1,3 @@
-using Talreria.Common.O.Factory;
 namespace Talreria.Common.O.Item
 {
 	/// <summary>
@@ -20,10 +19,10 @@ namespace Talreria.Common.O.Item
 		public float hpgrowth;
 		public float tpgrowth;
 		public int paramuptable;
-		public global::Talreria.Common.O.Factory.ChipLimitEffect limitEffect;
+		public global::Talreria.Common.O.Item.ChipLimitEffect limitEffect;
 		public int weaponoidID;
 		public int chipSlotNum;
-		public global::Talreria.Common.O.Factory.ChipBoostSkill boostSkill;
+		public global::Talreria.Common.O.Item.ChipBoostSkill boostSkill;
 		public FriendChipExParams()
 		{
 		}
@@ -108,7 +107,7 @@ namespace Talreria.Common.O.Item
 			if(pack.ContainsKey(key) && pack[key] != null)
 			{
 				// If "n" is not a dictionary, the as-cast gives null and FromObject receives null.
-				result.limitEffect = global::Talreria.Common.O.Factory.ChipLimitEffect.FromObject(pack[key] as global::System.Collections.Generic.IDictionary<string, object>);
+				result.limitEffect = global::Talreria.Common.O.Item.ChipLimitEffect.FromObject(pack[key] as global::System.Collections.Generic.IDictionary<string, object>);
 			}
 			key = "o";
 			if(pack.ContainsKey(key) && pack[key] != null)
@@ -123,7 +122,7 @@ namespace Talreria.Common.O.Item
 			key = "q";
 			if(pack.ContainsKey(key) && pack[key] != null)
 			{
-				result.boostSkill = global::Talreria.Common.O.Factory.ChipBoostSkill.FromObject(pack[key] as global::System.Collections.Generic.IDictionary<string, object>);
+				result.boostSkill = global::Talreria.Common.O.Item.ChipBoostSkill.FromObject(pack[key] as global::System.Collections.Generic.IDictionary<string, object>);
 			}
 			return result;
 		}

@@ -1,4 +1,3 @@
-using Talreria.Common.O.Factory;
 namespace Talreria.Common.O.Item
 {
 	/// <summary>

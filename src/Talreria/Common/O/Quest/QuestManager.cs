@@ -88,8 +88,8 @@ namespace Talreria.Common.O.Quest
 			key = "c";
 			if (pack.ContainsKey(key) && pack[key] != null) {
 				// The concrete type of the pickup item travels separately under "c0" as the short
-				// class name written by ToObject. Reading "c" without "c0" makes the switch see
-				// null, and an unknown name leaves pickupItem null.
+				// class name written by ToObject. Reading "c" without "c0" throws
+				// KeyNotFoundException, and an unknown name leaves pickupItem null.
 				string typeKey = (string) pack["c0"];
 				switch (typeKey) {
 					case "CharaItemCommon": {

@@ -56,7 +56,7 @@ public class DeviceUser
 		get {
 		// Es players are judged on the Importing* fields and all others on the Imported* fields;
 		// either side counts as in progress only for status 0 to 98.
-		if (this.PlayerType == Talreria.Common.O.User.PlayerType.Es) {
+		if (this.PlayerType == Talreria.Common.O.User.PlayerType.EsID) {
 			return ImportingEsUserNo > 0 && ImportingDorbetorIdUserNo > 0 && ImportingStatus >= 0 && ImportingStatus < Talreria.Common.O.User.AccountDef.IMPORT_STATUS_COMPLETED;
 		} else {
 			return ImportedEsUserNo > 0 && ImportedDorbetorIdUserNo > 0 && ImportedStatus >= 0 && ImportedStatus < Talreria.Common.O.User.AccountDef.IMPORT_STATUS_COMPLETED;
