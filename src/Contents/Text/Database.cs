@@ -8,7 +8,7 @@ using Contents.Text.Base;
 using Definition;
 using Definition.Item;
 using Parameter.ChipDictionary;
-using SmartPhoneProto;
+using PSO2uApp;
 using UnityEngine;
 using Format = Contents.Text.Base.Format;
 using GeneralFormat = Contents.General.Format;
@@ -422,8 +422,10 @@ namespace Contents.Text {
 
             // Type starts at 1 and follows the order of textIds, so reordering that array changes
             // every key this method returns.
-            int type = 1;
+            int type = 0;
             foreach (var id in textIds) {
+                // Advanced before any table is skipped, so a null table keeps its own number.
+                type++;
                 Explain.Format tmpFormat = Get<Explain.Format>(id);
                 if(tmpFormat == null) {
                     continue;
@@ -452,10 +454,6 @@ namespace Contents.Text {
                         outDict.Add(index, info);
                     }
                 }
-
-                // Type advances only after a table has been read; a skipped (null) table does not
-                // advance it, so the tables after it take lower numbers.
-                type++;
             }
 
             return outDict;

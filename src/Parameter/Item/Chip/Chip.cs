@@ -66,27 +66,27 @@ namespace Parameter.Item.Chip
     public bool RepeatForbid = false;
     public int CostCP = 0;
     public float CostProbability = 0f;
-    public PutTimingID PutTiming = PutTimingID.Non;
+    public PutTimingID PutTiming = PutTimingID.Dummy;
     public int PutTimingDamageHp = 0;
     public int PutTimingDamageVariation = 0;
     public int PutTimingDeadHp = 0;
     public int CoolTime = 0;
-    public EndTimingID EndTiming = EndTimingID.Non;
+    public EndTimingID EndTiming = EndTimingID.Dummy;
     public int CoolTimeSupportType = 0;
-    public TergetID Terget = TergetID.Self;
-    public FunctionID Function = FunctionID.Non;
-    public FunctionParamTypeID FunctionParamType1 = FunctionParamTypeID.Non;
-    public FunctionParamTypeID FunctionParamType2 = FunctionParamTypeID.Non;
+    public TergetID Terget = TergetID.Player;
+    public FunctionID Function = FunctionID.Dummy;
+    public FunctionParamTypeID FunctionParamType1 = FunctionParamTypeID.Dummy;
+    public FunctionParamTypeID FunctionParamType2 = FunctionParamTypeID.Dummy;
     public float FunctionParam1 = 0f;
     public float FunctionParam2 = 0f;
     public float FunctionParam3 = 0f;
-    public FunctionParamTypeID FunctionBoostParamType1 = FunctionParamTypeID.Non;
-    public FunctionParamTypeID FunctionBoostParamType2 = FunctionParamTypeID.Non;
+    public FunctionParamTypeID FunctionBoostParamType1 = FunctionParamTypeID.Dummy;
+    public FunctionParamTypeID FunctionBoostParamType2 = FunctionParamTypeID.Dummy;
     public float FunctionBoostParam1 = 0f;
     public float FunctionBoostParam2 = 0f;
     public float FunctionBoostParam3 = 0f;
     /// <summary>アビリティID.</summary>
-    public AbilityEffectID AbilityEffectId = AbilityEffectID.Non;
+    public AbilityEffectID AbilityEffectId = AbilityEffectID.Dummy;
 
     public Static Clone()
     {
@@ -253,9 +253,9 @@ namespace Parameter.Item.Chip
   [Serializable]
   public class WPCAbilityReleaseEffect
   {
-    public WPCAbilityReleaseFunctionID Function = WPCAbilityReleaseFunctionID.Non;
-    public FunctionParamTypeID FunctionParamType1 = FunctionParamTypeID.Non;
-    public FunctionParamTypeID FunctionParamType2 = FunctionParamTypeID.Non;
+    public WPCAbilityReleaseFunctionID Function = WPCAbilityReleaseFunctionID.Dummy;
+    public FunctionParamTypeID FunctionParamType1 = FunctionParamTypeID.Dummy;
+    public FunctionParamTypeID FunctionParamType2 = FunctionParamTypeID.Dummy;
     public float FunctionParam1 = 0f;
     public float FunctionParam2 = 0f;
     public float FunctionParam3 = 0f;
@@ -276,11 +276,11 @@ namespace Parameter.Item.Chip
     /// <summary>単独スキルID.</summary>
     public int SkillID = 0;
     /// <summary>単独スキル発動タイミング.</summary>
-    public LinkSkillPutTimingID PutTiming = LinkSkillPutTimingID.Non;
+    public LinkSkillPutTimingID PutTiming = LinkSkillPutTimingID.Dummy;
     /// <summary>単独スキル効果パラメータ1の効果値の意味.</summary>
-    public FunctionParamTypeID FunctionParamType1 = FunctionParamTypeID.Non;
+    public FunctionParamTypeID FunctionParamType1 = FunctionParamTypeID.Dummy;
     /// <summary>単独スキル効果パラメータ2の効果値の意味.</summary>
-    public FunctionParamTypeID FunctionParamType2 = FunctionParamTypeID.Non;
+    public FunctionParamTypeID FunctionParamType2 = FunctionParamTypeID.Dummy;
     /// <summary>単独スキル効果パラメータ1(増加値).</summary>
     public float FunctionParam1 = 0f;
     /// <summary>単独スキル効果パラメータ2(増加値).</summary>

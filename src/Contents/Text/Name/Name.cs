@@ -1,0 +1,24 @@
+using ProtoBuf;
+
+namespace Contents.Text.Name
+{
+	/// <summary>
+	/// 名称
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information
+	{
+		[ProtoMember(1)]
+		public Assign.TypeBase Assign;
+
+		[ProtoMember(2)]
+		public string Name;
+	}
+}
