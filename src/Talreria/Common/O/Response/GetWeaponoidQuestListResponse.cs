@@ -1,23 +1,9 @@
 using System.Collections.Generic;
 using Talreria.Common.O.Quest;
-using Talreria.Common.O.Gift;
 using Talreria.Common.O.Shop;
 using Talreria.Common.O.Friend;
-using Talreria.Common.O.Invitation;
-using Talreria.Common.O.System;
-using Talreria.Common.O.Present;
-using Talreria.Common.O.Card;
-using Talreria.Common.O.Search;
-using Talreria.Party;
-using Talreria.Common.O.CharaSkill;
 using Talreria.Common.O.Item;
 using Talreria.Common.O;
-using Talreria.Common.O.CharaColor;
-using Talreria.Common.O.CharaEquipment;
-using Talreria.Common.O.Authentication;
-using Talreria.Common.O.Common;
-using Talreria.Common.O.ChaosBurst;
-using Talreria.Common.O.CharaPartsChip;
 using MsgPack;
 
 namespace Talreria.Common.O.Response

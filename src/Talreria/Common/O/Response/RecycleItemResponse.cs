@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Talreria.Common.O.Item;
 using System;
-using Talreria.Common.M;
 
 namespace Talreria.Common.O.Response{
     /**

@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using Talreria.Common.M;
-using Talreria.Common.M.Charom;
 
 namespace Talreria.Common.O.Response{
     /** リサイクル商品交換情報 

@@ -559,9 +559,7 @@ namespace Talreria.Common.O.Response {
 						case 85: return GetMailAttachItemResponse.FromObject(pack);
 						case 86: return DeleteMailResponse.FromObject(pack);
 						case 87: return DeleteMailResponse.FromObject(pack);
-						// This call has no reply type of its own. The base FromObject keeps only
-						// the header and ignores the rest of pack.
-						case 88: return FromObject(pack);
+						case 88: return CheckMainUrgencyQuestMailResponse.FromObject(pack);
 						case 89: return GetMailAttachItemAllResponse.FromObject(pack);
 						case 90: return GetMailAttachItemAllResponse.FromObject(pack);
 						case 91: return SearchMyShopItemResponse.FromObject(pack);

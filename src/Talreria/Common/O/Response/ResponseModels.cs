@@ -757,7 +757,7 @@ namespace Talreria.Common.O.Response
 			public LeisureInfo leisureInfo;
 			public PhotonDiceChallenger nextChallenger;
 			public PhotonDiceResult result;
-			public PhotonDice.ControlSignal controlSignal;
+			public Leisure.PhotonDice.ControlSignal controlSignal;
 			public List<PhotonDiceRoll> diceRolls;
 			
 			public PlayPhotonDiceResponse() {
@@ -790,7 +790,7 @@ namespace Talreria.Common.O.Response
 				if (pack.ContainsKey(key) && pack[key] != null) {
 					// The int is cast to the enum without a range check. A number with no named
 					// member is kept as is.
-					retval.controlSignal = (PhotonDice.ControlSignal) MsgPack.TypeConv.toInt(pack[key]);
+					retval.controlSignal = (Leisure.PhotonDice.ControlSignal) MsgPack.TypeConv.toInt(pack[key]);
 				}
 				key = "e";
 				if (pack.ContainsKey(key) && pack[key] != null) {

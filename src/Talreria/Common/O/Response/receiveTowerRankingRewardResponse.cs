@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using Talreria.Common.O;
-using Talreria.Common.M;
-using Talreria.Common.M.Tower;
 
 namespace Talreria.Common.O.Response{
     /** 塔ランキング報酬受け取り 

@@ -2,8 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Talreria.Common.O;
 using Talreria.Common.O.Quest;
-using Talreria.Common.M;
-using Talreria.Common.M.Quest;
 
 namespace Talreria.Common.O.Response{
     /**

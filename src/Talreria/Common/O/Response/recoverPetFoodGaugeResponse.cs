@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Talreria.Common.M;
 
 namespace Talreria.Common.O.Response{
     /** ペットフードゲージ回復レスポンス情報 

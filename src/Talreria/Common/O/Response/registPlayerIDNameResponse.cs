@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Talreria.Common.M;
 using System;
 using Talreria.Common.O;
 

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Talreria.Common.M;
 using Talreria.Common.O;
 
 namespace Talreria.Common.O.Response{

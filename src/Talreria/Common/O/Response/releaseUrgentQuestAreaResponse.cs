@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using Talreria.Common.M;
 
 namespace Talreria.Common.O.Response{
     /** 緊急クエストエリアリリース

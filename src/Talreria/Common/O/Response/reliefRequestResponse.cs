@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using Talreria.Common.O.DailyOrder;
-using Talreria.Common.M;
 
 namespace Talreria.Common.O.Response{
     /** 救援依頼 リザルト送信
