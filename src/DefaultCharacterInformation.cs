@@ -1,214 +1,37 @@
-using System.Linq;
 using Talreria.Common.O.Character;
-using UnityEngine;
 
 public partial class DefaultCharacterInformation
 {
     /// <summary>
-    /// Each member's position is the index of its rule in columnRule and of its row in Table.
-    /// Inserting or reordering a member shifts every later preset. MAX is 18, the number of rules.
-    /// </summary>
-    private enum Column
-    {
-        Min,
-        T00,
-        M11010,
-        M11011,
-        F21020,
-        F21021,
-        M31030,
-        M31031,
-        F41040,
-        F41041,
-        M12010,
-        M12011,
-        F22020,
-        F22021,
-        M32030,
-        M32031,
-        F42040,
-        F42041,
-        MAX
-    }
-
-    /// <summary>
-    /// One preset. Every field is nullable, and null means leave the character's current value as
-    /// it is. Only non-null fields are written, so a sparse row changes only what it names.
-    /// </summary>
-    private struct Row
-    {
-        public int? RACETYPE;
-
-        public int? SEXTYPE;
-
-        public int? CLASS;
-
-        public int? MOTIONTYPE;
-
-        public int? HEIGHT;
-
-        public int? COLOR_COSTUME_X;
-        public int? COLOR_COSTUME_Y;
-        public int? COLOR_COSTUME_Z;
-
-        public int? COLOR_MAIN_X;
-        public int? COLOR_MAIN_Y;
-        public int? COLOR_MAIN_Z;
-
-        public int? COLOR_SUB1_X;
-        public int? COLOR_SUB1_Y;
-        public int? COLOR_SUB1_Z;
-
-        public int? COLOR_SUB2_X;
-        public int? COLOR_SUB2_Y;
-        public int? COLOR_SUB2_Z;
-
-        public int? COLOR_SUB3_X;
-        public int? COLOR_SUB3_Y;
-        public int? COLOR_SUB3_Z;
-
-        public int? COLOR_EYE_X;
-        public int? COLOR_EYE_Y;
-        public int? COLOR_EYE_Z;
-
-        public int? COLOR_HAIR_X;
-        public int? COLOR_HAIR_Y;
-        public int? COLOR_HAIR_Z;
-
-        public int? SELECTTYPE_MAINPARTS;
-
-        public int? SELECTTYPE_BODYPAINT1;
-
-        public int? SELECTTYPE_BODYPAINT2;
-
-        public int? SELECTTYPE_EYE;
-
-        public int? SELECTTYPE_EYEBROW;
-
-        public int? SELECTTYPE_EYELASH;
-
-        public int? SELECTTYPE_FACE;
-
-        public int? SELECTTYPE_FACEPAINT1;
-
-        public int? SELECTTYPE_FACEPAINT2;
-
-        public int? SELECTTYPE_HAIR;
-
-        public int? SELECTTYPE_ACCCESSORY1;
-
-        public int? SELECTTYPE_ACCCESSORY2;
-
-        public int? SELECTTYPE_ACCCESSORY3;
-
-        public int? SELECTTYPE_FACEPAINT3;
-
-        public int? SELECTTYPE_LEG;
-
-        public int? SELECTTYPE_ARM;
-
-        public int? FIGURE_BODY_X;
-        public int? FIGURE_BODY_Y;
-        public int? FIGURE_BODY_Z;
-
-        public int? FIGURE_ARM_X;
-        public int? FIGURE_ARM_Y;
-        public int? FIGURE_ARM_Z;
-
-        public int? FIGURE_LEG_X;
-        public int? FIGURE_LEG_Y;
-        public int? FIGURE_LEG_Z;
-
-        public int? FIGURE_BREASTS_X;
-        public int? FIGURE_BREASTS_Y;
-        public int? FIGURE_BREASTS_Z;
-
-
-        public int? FIGURE_FACE_X;
-        public int? FIGURE_FACE_Y;
-        public int? FIGURE_FACE_Z;
-
-        public int? FIGURE_FACEPARTS_X;
-        public int? FIGURE_FACEPARTS_Y;
-        public int? FIGURE_FACEPARTS_Z;
-
-        public int? FIGURE_EYE_X;
-        public int? FIGURE_EYE_Y;
-        public int? FIGURE_EYE_Z;
-
-        public int? FIGURE_NOSE1_X;
-        public int? FIGURE_NOSE1_Y;
-        public int? FIGURE_NOSE1_Z;
-
-        public int? FIGURE_NOSE2_X;
-        public int? FIGURE_NOSE2_Y;
-        public int? FIGURE_NOSE2_Z;
-
-        public int? FIGURE_LIP_X;
-        public int? FIGURE_LIP_Y;
-        public int? FIGURE_LIP_Z;
-
-        public int? FIGURE_EAR_X;
-        public int? FIGURE_EAR_Y;
-        public int? FIGURE_EAR_Z;
-    }
-
-    /// <summary>
-    /// One lookup key, compared by exact equality. Its position in columnRule, not any stored
-    /// value, decides which Column and row it selects.
-    /// </summary>
-    private struct ColumnRule
-    {
-        public Definition.Race Race { get; private set; }
-        public Definition.Gender Gender { get; private set; }
-        public CharacterCreateInformation.CharacterType CharaType { get; private set; }
-        public ColumnRule(Definition.Race _race, Definition.Gender _gender, CharacterCreateInformation.CharacterType _charaType)
-        {
-            Race = _race;
-            Gender = _gender;
-            CharaType = _charaType;
-        }
-
-        /// <summary>
-        /// All three values must be equal. There is no wildcard, so Gender.Min or Race.Min in a
-        /// rule matches only a request that passes Min.
-        /// </summary>
-        public bool IsMatch(Definition.Race _race, Definition.Gender _gender, CharacterCreateInformation.CharacterType _charaType)
-        {
-            return Race == _race
-                   && Gender == _gender
-                   && CharaType == _charaType;
-        }
-    }
-
-    /// <summary>
     /// GetColumn searches this array from the start and stops at the first exact match. An entry
-    /// never wins over an identical one placed before it. Entries 0 and 1 occupy the Min and T00
-    /// positions.
+    /// never wins over an identical one placed before it. Entry 0 occupies the Min position.
     /// </summary>
     private static readonly ColumnRule[] columnRule =
     {
         new ColumnRule(Definition.Race.Min,Definition.Gender.Min,CharacterCreateInformation.CharacterType.Min),
-        new ColumnRule(Definition.Race.Min,Definition.Gender.Min,CharacterCreateInformation.CharacterType.Test00),
-
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Standard1),
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Standard2),
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Standard1),
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Standard2),
-        new ColumnRule(Definition.Race.Cast, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Standard1),
-        new ColumnRule(Definition.Race.Cast, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Standard2),
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Standard1),
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Standard2),
-
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.FreeCrea1),
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.FreeCrea2),
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.FreeCrea1),
-        new ColumnRule(Definition.Race.Newman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.FreeCrea2),
-        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.FreeCrea1),
-        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.FreeCrea2),
-        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.FreeCrea1),
-        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.FreeCrea2),
-
+        new ColumnRule(Definition.Race.Min, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type2),
+        new ColumnRule(Definition.Race.Min, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type3),
+        new ColumnRule(Definition.Race.Min, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type1),
+        new ColumnRule(Definition.Race.Min, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type2),
+        new ColumnRule(Definition.Race.Min, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type3),
+        new ColumnRule(Definition.Race.Newman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type1),
+        new ColumnRule(Definition.Race.Newman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type2),
+        new ColumnRule(Definition.Race.Newman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type3),
+        new ColumnRule(Definition.Race.Newman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type1),
+        new ColumnRule(Definition.Race.Newman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type2),
+        new ColumnRule(Definition.Race.Newman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type3),
+        new ColumnRule(Definition.Race.Cast, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type1),
+        new ColumnRule(Definition.Race.Cast, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type2),
+        new ColumnRule(Definition.Race.Cast, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type3),
+        new ColumnRule(Definition.Race.Cast, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type1),
+        new ColumnRule(Definition.Race.Cast, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type2),
+        new ColumnRule(Definition.Race.Cast, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type3),
+        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type1),
+        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type2),
+        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Min, CharacterCreateInformation.CharacterType.Type3),
+        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type1),
+        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type2),
+        new ColumnRule(Definition.Race.Dewman, Definition.Gender.Female, CharacterCreateInformation.CharacterType.Type3),
     };
 
 
@@ -226,6 +49,29 @@ public partial class DefaultCharacterInformation
             CLASS = 0,
             MOTIONTYPE = 0,
         },
+        new Row(), // HumanMaleType2
+        new Row(), // HumanMaleType3
+        new Row(), // HumanFemaleType1
+        new Row(), // HumanFemaleType2
+        new Row(), // HumanFemaleType3
+        new Row(), // NewmanMaleType1
+        new Row(), // NewmanMaleType2
+        new Row(), // NewmanMaleType3
+        new Row(), // NewmanFemaleType1
+        new Row(), // NewmanFemaleType2
+        new Row(), // NewmanFemaleType3
+        new Row(), // CastMaleType1
+        new Row(), // CastMaleType2
+        new Row(), // CastMaleType3
+        new Row(), // CastFemaleType1
+        new Row(), // CastFemaleType2
+        new Row(), // CastFemaleType3
+        new Row(), // DewmanMaleType1
+        new Row(), // DewmanMaleType2
+        new Row(), // DewmanMaleType3
+        new Row(), // DewmanFemaleType1
+        new Row(), // DewmanFemaleType2
+        new Row(), // DewmanFemaleType3
     };
 
     private static MotionType ConvertMotionType(int _motionType)
@@ -261,7 +107,7 @@ public partial class DefaultCharacterInformation
             {
                 // The loop position is cast straight to Column, so Column's members must stay in
                 // the same order as the columnRule entries. For example, Newman, Gender.Female,
-                // Standard2 first matches at position 5, which gives Column.F21021.
+                // Type2 first matches at position 10, which gives Column.NewmanFemaleType2.
                 column = (Column) i;
                 break;
             }
@@ -554,157 +400,102 @@ public partial class DefaultCharacterInformation
 
 
     /// <summary>
-    /// Searched top to bottom, first match wins. Face assign values run 0 and 2 to 9, and paint
-    /// values 0 and 1, for each race and gender pair. The last entry matches Race.Min, Gender.Min,
-    /// face 0, paint 0, so that request returns its position instead of None.
+    /// Searched top to bottom, first match wins; entry n is ColumnFace n. Face assign values run 0
+    /// and 2 to 9, and paint values 0 and 1, for male Newman and Cast and female Newman and Dewman.
+    /// The code ties them to no character type, so they stand in the Type1 entry, and face 0,
+    /// paint 0 stands in the male Human Type1 entry. The other entries are empty and never match.
     /// </summary>
     private static readonly ColumnRuleFace[] columnRuleFace =
     {
-        new ColumnRuleFace( ColumnFace.F21FaOne, Definition.Race.Newman, Definition.Gender.Female, 0, 0 ),
-        new ColumnRuleFace( ColumnFace.F21FaTwo, Definition.Race.Newman, Definition.Gender.Female, 0, 1 ),
-        new ColumnRuleFace( ColumnFace.F21FbOne, Definition.Race.Newman, Definition.Gender.Female, 2, 0 ),
-        new ColumnRuleFace( ColumnFace.F21FbTwo, Definition.Race.Newman, Definition.Gender.Female, 2, 1 ),
-        new ColumnRuleFace( ColumnFace.F21FcOne, Definition.Race.Newman, Definition.Gender.Female, 3, 0 ),
-        new ColumnRuleFace( ColumnFace.F21FcTwo, Definition.Race.Newman, Definition.Gender.Female, 3, 1 ),
-        new ColumnRuleFace( ColumnFace.F21FdOne, Definition.Race.Newman, Definition.Gender.Female, 4, 0 ),
-        new ColumnRuleFace( ColumnFace.F21FdTwo, Definition.Race.Newman, Definition.Gender.Female, 4, 1 ),
-        new ColumnRuleFace( ColumnFace.F21FeOne, Definition.Race.Newman, Definition.Gender.Female, 5, 0 ),
-        new ColumnRuleFace( ColumnFace.F21FeTwo, Definition.Race.Newman, Definition.Gender.Female, 5, 1 ),
-        new ColumnRuleFace( ColumnFace.F21FfOne, Definition.Race.Newman, Definition.Gender.Female, 6, 0 ),
-        new ColumnRuleFace( ColumnFace.F21FfTwo, Definition.Race.Newman, Definition.Gender.Female, 6, 1 ),
-        new ColumnRuleFace( ColumnFace.F21FgOne, Definition.Race.Newman, Definition.Gender.Female, 7, 0 ),
-        new ColumnRuleFace( ColumnFace.F21FgTwo, Definition.Race.Newman, Definition.Gender.Female, 7, 1 ),
-        new ColumnRuleFace( ColumnFace.F21FhOne, Definition.Race.Newman, Definition.Gender.Female, 8, 0 ),
-        new ColumnRuleFace( ColumnFace.F21FhTwo, Definition.Race.Newman, Definition.Gender.Female, 8, 1 ),
-        new ColumnRuleFace( ColumnFace.F21FiOne, Definition.Race.Newman, Definition.Gender.Female, 9, 0 ),
-        new ColumnRuleFace( ColumnFace.F21FiTwo, Definition.Race.Newman, Definition.Gender.Female, 9, 1 ),
-        new ColumnRuleFace( ColumnFace.F41FaOne, Definition.Race.Dewman, Definition.Gender.Female, 0, 0 ),
-        new ColumnRuleFace( ColumnFace.F41FaTwo, Definition.Race.Dewman, Definition.Gender.Female, 0, 1 ),
-        new ColumnRuleFace( ColumnFace.F41FbOne, Definition.Race.Dewman, Definition.Gender.Female, 2, 0 ),
-        new ColumnRuleFace( ColumnFace.F41FbTwo, Definition.Race.Dewman, Definition.Gender.Female, 2, 1 ),
-        new ColumnRuleFace( ColumnFace.F41FcOne, Definition.Race.Dewman, Definition.Gender.Female, 3, 0 ),
-        new ColumnRuleFace( ColumnFace.F41FcTwo, Definition.Race.Dewman, Definition.Gender.Female, 3, 1 ),
-        new ColumnRuleFace( ColumnFace.F41FdOne, Definition.Race.Dewman, Definition.Gender.Female, 4, 0 ),
-        new ColumnRuleFace( ColumnFace.F41FdTwo, Definition.Race.Dewman, Definition.Gender.Female, 4, 1 ),
-        new ColumnRuleFace( ColumnFace.F41FeOne, Definition.Race.Dewman, Definition.Gender.Female, 5, 0 ),
-        new ColumnRuleFace( ColumnFace.F41FeTwo, Definition.Race.Dewman, Definition.Gender.Female, 5, 1 ),
-        new ColumnRuleFace( ColumnFace.F41FfOne, Definition.Race.Dewman, Definition.Gender.Female, 6, 0 ),
-        new ColumnRuleFace( ColumnFace.F41FfTwo, Definition.Race.Dewman, Definition.Gender.Female, 6, 1 ),
-        new ColumnRuleFace( ColumnFace.F41FgOne, Definition.Race.Dewman, Definition.Gender.Female, 7, 0 ),
-        new ColumnRuleFace( ColumnFace.F41FgTwo, Definition.Race.Dewman, Definition.Gender.Female, 7, 1 ),
-        new ColumnRuleFace( ColumnFace.F41FhOne, Definition.Race.Dewman, Definition.Gender.Female, 8, 0 ),
-        new ColumnRuleFace( ColumnFace.F41FhTwo, Definition.Race.Dewman, Definition.Gender.Female, 8, 1 ),
-        new ColumnRuleFace( ColumnFace.F41FiOne, Definition.Race.Dewman, Definition.Gender.Female, 9, 0 ),
-        new ColumnRuleFace( ColumnFace.F41FiTwo, Definition.Race.Dewman, Definition.Gender.Female, 9, 1 ),
-        new ColumnRuleFace( ColumnFace.M11FaOne, Definition.Race.Newman, Definition.Gender.Min, 0, 0 ),
-        new ColumnRuleFace( ColumnFace.M11FaTwo, Definition.Race.Newman, Definition.Gender.Min, 0, 1 ),
-        new ColumnRuleFace( ColumnFace.M11FbOne, Definition.Race.Newman, Definition.Gender.Min, 2, 0 ),
-        new ColumnRuleFace( ColumnFace.M11FbTwo, Definition.Race.Newman, Definition.Gender.Min, 2, 1 ),
-        new ColumnRuleFace( ColumnFace.M11FcOne, Definition.Race.Newman, Definition.Gender.Min, 3, 0 ),
-        new ColumnRuleFace( ColumnFace.M11FcTwo, Definition.Race.Newman, Definition.Gender.Min, 3, 1 ),
-        new ColumnRuleFace( ColumnFace.M11FdOne, Definition.Race.Newman, Definition.Gender.Min, 4, 0 ),
-        new ColumnRuleFace( ColumnFace.M11FdTwo, Definition.Race.Newman, Definition.Gender.Min, 4, 1 ),
-        new ColumnRuleFace( ColumnFace.M11FeOne, Definition.Race.Newman, Definition.Gender.Min, 5, 0 ),
-        new ColumnRuleFace( ColumnFace.M11FeTwo, Definition.Race.Newman, Definition.Gender.Min, 5, 1 ),
-        new ColumnRuleFace( ColumnFace.M11FfOne, Definition.Race.Newman, Definition.Gender.Min, 6, 0 ),
-        new ColumnRuleFace( ColumnFace.M11FfTwo, Definition.Race.Newman, Definition.Gender.Min, 6, 1 ),
-        new ColumnRuleFace( ColumnFace.M11FgOne, Definition.Race.Newman, Definition.Gender.Min, 7, 0 ),
-        new ColumnRuleFace( ColumnFace.M11FgTwo, Definition.Race.Newman, Definition.Gender.Min, 7, 1 ),
-        new ColumnRuleFace( ColumnFace.M11FhOne, Definition.Race.Newman, Definition.Gender.Min, 8, 0 ),
-        new ColumnRuleFace( ColumnFace.M11FhTwo, Definition.Race.Newman, Definition.Gender.Min, 8, 1 ),
-        new ColumnRuleFace( ColumnFace.M11FiOne, Definition.Race.Newman, Definition.Gender.Min, 9, 0 ),
-        new ColumnRuleFace( ColumnFace.M11FiTwo, Definition.Race.Newman, Definition.Gender.Min, 9, 1 ),
-        new ColumnRuleFace( ColumnFace.M31FaOne, Definition.Race.Cast, Definition.Gender.Min, 0, 0 ),
-        new ColumnRuleFace( ColumnFace.M31FaTwo, Definition.Race.Cast, Definition.Gender.Min, 0, 1 ),
-        new ColumnRuleFace( ColumnFace.M31FbOne, Definition.Race.Cast, Definition.Gender.Min, 2, 0 ),
-        new ColumnRuleFace( ColumnFace.M31FbTwo, Definition.Race.Cast, Definition.Gender.Min, 2, 1 ),
-        new ColumnRuleFace( ColumnFace.M31FcOne, Definition.Race.Cast, Definition.Gender.Min, 3, 0 ),
-        new ColumnRuleFace( ColumnFace.M31FcTwo, Definition.Race.Cast, Definition.Gender.Min, 3, 1 ),
-        new ColumnRuleFace( ColumnFace.M31FdOne, Definition.Race.Cast, Definition.Gender.Min, 4, 0 ),
-        new ColumnRuleFace( ColumnFace.M31FdTwo, Definition.Race.Cast, Definition.Gender.Min, 4, 1 ),
-        new ColumnRuleFace( ColumnFace.M31FeOne, Definition.Race.Cast, Definition.Gender.Min, 5, 0 ),
-        new ColumnRuleFace( ColumnFace.M31FeTwo, Definition.Race.Cast, Definition.Gender.Min, 5, 1 ),
-        new ColumnRuleFace( ColumnFace.M31FfOne, Definition.Race.Cast, Definition.Gender.Min, 6, 0 ),
-        new ColumnRuleFace( ColumnFace.M31FfTwo, Definition.Race.Cast, Definition.Gender.Min, 6, 1 ),
-        new ColumnRuleFace( ColumnFace.M31FgOne, Definition.Race.Cast, Definition.Gender.Min, 7, 0 ),
-        new ColumnRuleFace( ColumnFace.M31FgTwo, Definition.Race.Cast, Definition.Gender.Min, 7, 1 ),
-        new ColumnRuleFace( ColumnFace.M31FhOne, Definition.Race.Cast, Definition.Gender.Min, 8, 0 ),
-        new ColumnRuleFace( ColumnFace.M31FhTwo, Definition.Race.Cast, Definition.Gender.Min, 8, 1 ),
-        new ColumnRuleFace( ColumnFace.M31FiOne, Definition.Race.Cast, Definition.Gender.Min, 9, 0 ),
-        new ColumnRuleFace( ColumnFace.M31FiTwo, Definition.Race.Cast, Definition.Gender.Min, 9, 1 ),
-        new ColumnRuleFace( ColumnFace.MAX, Definition.Race.Min, Definition.Gender.Min, 0, 0 ),
+        new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Min, new[] { new ColumnRuleFace.FaceAssign( 0, 0 ) } ), // HM1
+        new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // HM2
+        new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // HM3
+        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Min, new[] // NM1
+        {
+            new ColumnRuleFace.FaceAssign( 0, 0 ), new ColumnRuleFace.FaceAssign( 0, 1 ),
+            new ColumnRuleFace.FaceAssign( 2, 0 ), new ColumnRuleFace.FaceAssign( 2, 1 ),
+            new ColumnRuleFace.FaceAssign( 3, 0 ), new ColumnRuleFace.FaceAssign( 3, 1 ),
+            new ColumnRuleFace.FaceAssign( 4, 0 ), new ColumnRuleFace.FaceAssign( 4, 1 ),
+            new ColumnRuleFace.FaceAssign( 5, 0 ), new ColumnRuleFace.FaceAssign( 5, 1 ),
+            new ColumnRuleFace.FaceAssign( 6, 0 ), new ColumnRuleFace.FaceAssign( 6, 1 ),
+            new ColumnRuleFace.FaceAssign( 7, 0 ), new ColumnRuleFace.FaceAssign( 7, 1 ),
+            new ColumnRuleFace.FaceAssign( 8, 0 ), new ColumnRuleFace.FaceAssign( 8, 1 ),
+            new ColumnRuleFace.FaceAssign( 9, 0 ), new ColumnRuleFace.FaceAssign( 9, 1 ),
+        } ),
+        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // NM2
+        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // NM3
+        new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Min, new[] // CM1
+        {
+            new ColumnRuleFace.FaceAssign( 0, 0 ), new ColumnRuleFace.FaceAssign( 0, 1 ),
+            new ColumnRuleFace.FaceAssign( 2, 0 ), new ColumnRuleFace.FaceAssign( 2, 1 ),
+            new ColumnRuleFace.FaceAssign( 3, 0 ), new ColumnRuleFace.FaceAssign( 3, 1 ),
+            new ColumnRuleFace.FaceAssign( 4, 0 ), new ColumnRuleFace.FaceAssign( 4, 1 ),
+            new ColumnRuleFace.FaceAssign( 5, 0 ), new ColumnRuleFace.FaceAssign( 5, 1 ),
+            new ColumnRuleFace.FaceAssign( 6, 0 ), new ColumnRuleFace.FaceAssign( 6, 1 ),
+            new ColumnRuleFace.FaceAssign( 7, 0 ), new ColumnRuleFace.FaceAssign( 7, 1 ),
+            new ColumnRuleFace.FaceAssign( 8, 0 ), new ColumnRuleFace.FaceAssign( 8, 1 ),
+            new ColumnRuleFace.FaceAssign( 9, 0 ), new ColumnRuleFace.FaceAssign( 9, 1 ),
+        } ),
+        new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // CM2
+        new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // CM3
+        new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // DM1
+        new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // DM2
+        new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // DM3
+        new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // HF1
+        new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // HF2
+        new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // HF3
+        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Female, new[] // NF1
+        {
+            new ColumnRuleFace.FaceAssign( 0, 0 ), new ColumnRuleFace.FaceAssign( 0, 1 ),
+            new ColumnRuleFace.FaceAssign( 2, 0 ), new ColumnRuleFace.FaceAssign( 2, 1 ),
+            new ColumnRuleFace.FaceAssign( 3, 0 ), new ColumnRuleFace.FaceAssign( 3, 1 ),
+            new ColumnRuleFace.FaceAssign( 4, 0 ), new ColumnRuleFace.FaceAssign( 4, 1 ),
+            new ColumnRuleFace.FaceAssign( 5, 0 ), new ColumnRuleFace.FaceAssign( 5, 1 ),
+            new ColumnRuleFace.FaceAssign( 6, 0 ), new ColumnRuleFace.FaceAssign( 6, 1 ),
+            new ColumnRuleFace.FaceAssign( 7, 0 ), new ColumnRuleFace.FaceAssign( 7, 1 ),
+            new ColumnRuleFace.FaceAssign( 8, 0 ), new ColumnRuleFace.FaceAssign( 8, 1 ),
+            new ColumnRuleFace.FaceAssign( 9, 0 ), new ColumnRuleFace.FaceAssign( 9, 1 ),
+        } ),
+        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // NF2
+        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // NF3
+        new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // CF1
+        new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // CF2
+        new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // CF3
+        new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Female, new[] // DF1
+        {
+            new ColumnRuleFace.FaceAssign( 0, 0 ), new ColumnRuleFace.FaceAssign( 0, 1 ),
+            new ColumnRuleFace.FaceAssign( 2, 0 ), new ColumnRuleFace.FaceAssign( 2, 1 ),
+            new ColumnRuleFace.FaceAssign( 3, 0 ), new ColumnRuleFace.FaceAssign( 3, 1 ),
+            new ColumnRuleFace.FaceAssign( 4, 0 ), new ColumnRuleFace.FaceAssign( 4, 1 ),
+            new ColumnRuleFace.FaceAssign( 5, 0 ), new ColumnRuleFace.FaceAssign( 5, 1 ),
+            new ColumnRuleFace.FaceAssign( 6, 0 ), new ColumnRuleFace.FaceAssign( 6, 1 ),
+            new ColumnRuleFace.FaceAssign( 7, 0 ), new ColumnRuleFace.FaceAssign( 7, 1 ),
+            new ColumnRuleFace.FaceAssign( 8, 0 ), new ColumnRuleFace.FaceAssign( 8, 1 ),
+            new ColumnRuleFace.FaceAssign( 9, 0 ), new ColumnRuleFace.FaceAssign( 9, 1 ),
+        } ),
+        new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // DF2
+        new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // DF3
     };
 
     /// <summary>
     /// Read by ColumnFace position in the same way Table is read by Column.
     /// </summary>
-    private static readonly Row[] TableFace;
-
-    /// <summary>
-    /// The ColumnFace property is only a label for the entry. Matching uses race, gender, face and
-    /// paint, and the result comes from the entry's array position.
-    /// </summary>
-    private struct ColumnRuleFace
-    {
-        public ColumnFace ColumnFace { get; private set; }
-        public Definition.Race Race { get; private set; }
-        public Definition.Gender Gender { get; private set; }
-        public ushort AssignFace { get; private set; }
-        public ushort AssignFacePaint { get; private set; }
-
-        /// <summary>
-        /// Pairs the face and paint choices into one value so the lookup takes a single argument
-        /// for both.
-        /// </summary>
-        public struct FaceAssign
-        {
-            public ushort AssignFace { get; private set; }
-            public ushort AssignFacePaint { get; private set; }
-            public FaceAssign(ushort _assignface, ushort _assignpaint)
-            {
-                AssignFace = _assignface;
-                AssignFacePaint = _assignpaint;
-            }
-        }
-
-        public ColumnRuleFace(ColumnFace _columnFace, Definition.Race _race, Definition.Gender _gender,
-            ushort _assignFace, ushort _assignFacePaint)
-        {
-            ColumnFace = _columnFace;
-            Race = _race;
-            Gender = _gender;
-            AssignFace = _assignFace;
-            AssignFacePaint = _assignFacePaint;
-        }
-
-        /// <summary>
-        /// Race, gender, face and paint must all be equal for a match. A request that matches on
-        /// face but differs on paint does not match.
-        /// </summary>
-        public bool IsMatch(Definition.Race _race, Definition.Gender _gender, FaceAssign _assign)
-        {
-            return Race == _race
-                   && Gender == _gender
-                   && AssignFace == _assign.AssignFace
-                   && AssignFacePaint == _assign.AssignFacePaint;
-        }
-    }
+    private static readonly Row[] TableFace = new Row[(int)ColumnFace.Max];
 
 
     private static ColumnFace GetFaceColumn(Definition.Race _race, Definition.Gender _gender,
         ColumnRuleFace.FaceAssign _faceAssign)
     {
         // If no rule matches, the result is None. Face value 1, face values above 9, paint values
-        // above 1, and Female Cast all have no entry, so they end here.
+        // above 1, Human other than male face 0, paint 0, male Dewman and female Cast end here.
         var column = ColumnFace.None;
         for (var i = 0; i < columnRuleFace.Length; ++i)
         {
             if (columnRuleFace[i].IsMatch(_race, _gender, _faceAssign))
             {
-                // The result is the loop position cast to ColumnFace, not the matched entry's
-                // ColumnFace property. The two agree only while the ColumnFace members follow the
-                // order of columnRuleFace. For example, Dewman, Female, face 3, paint 1 matches at
-                // position 23, the entry listed as F41FcTwo.
+                // The result is the loop position cast to ColumnFace, so the ColumnFace members
+                // must follow the order of columnRuleFace. For example, Dewman, Female, face 3,
+                // paint 1 matches at position 21, the entry listed as DF1.
                 column = (ColumnFace)i;
                 break;
             }

@@ -25,17 +25,17 @@ namespace Game.Tests
 		}
 
 		// The type numbers are the order of each content's tables in Contents.General.Identify.
-		private static Table Table<T>(int assign, int type, T format)
+		internal static Table Table<T>(int assign, int type, T format)
 		{
 			return new Table { AssignID = assign, TypeID = type, Buffers = Proto(format) };
 		}
 
-		private static byte[] Content(string version, params Table[] tables)
+		internal static byte[] Content(string version, params Table[] tables)
 		{
 			return Proto(new GeneralFormat { Version = version, Information = tables });
 		}
 
-		private static Contents.Text.UI.Format Ui(string key, string text)
+		internal static Contents.Text.UI.Format Ui(string key, string text)
 		{
 			return new Contents.Text.UI.Format { Information = new[] { new Contents.Text.UI.Information { Assign = new TypeString { Param = key }, Text = text } } };
 		}
