@@ -15,7 +15,7 @@ namespace Game.Tests
 {
 	public class ContentsTests
 	{
-		private static byte[] Proto<T>(T value)
+		internal static byte[] Proto<T>(T value)
 		{
 			using (var stream = new MemoryStream())
 			{
@@ -25,12 +25,12 @@ namespace Game.Tests
 		}
 
 		// The type numbers are the order of each content's tables in Contents.General.Identify.
-		private static Table Table<T>(int assign, int type, T format)
+		internal static Table Table<T>(int assign, int type, T format)
 		{
 			return new Table { AssignID = assign, TypeID = type, Buffers = Proto(format) };
 		}
 
-		private static byte[] Content(string version, params Table[] tables)
+		internal static byte[] Content(string version, params Table[] tables)
 		{
 			return Proto(new GeneralFormat { Version = version, Information = tables });
 		}

@@ -168,8 +168,6 @@ using Contents.Regulation.CustomizeDisc_PA;
 
 using Contents.Regulation.BuildParameter_Accessory;
 
-using Contents.Regulation.AppealMessage;
-
 
 namespace Contents.Regulation {
 
@@ -2636,7 +2634,7 @@ namespace Contents.Regulation {
 		/// <summary>
 		/// Walks rows in order and keeps the last row whose AccumulationExp is at or below
 		/// _ringExp. Example: rows 0, 100 and 300 with exp 150 give the row at 100. Exp below the
-		/// first row's value, or at or above every row, returns null.
+		/// first row's value returns null. Exp at or above every row gives the last row.
 		/// </summary>
 		public static Ring_LevelExpSetting.Information GetInformationByRingExp_RingLevelExpSetting( uint _ringExp ) {
 			Ring_LevelExpSetting.Format tblInst = null;
@@ -2653,7 +2651,7 @@ namespace Contents.Regulation {
 				}
 				retInfo = info;
 			}
-			return null;
+			return retInfo;
 		}
 
 		/// <summary>

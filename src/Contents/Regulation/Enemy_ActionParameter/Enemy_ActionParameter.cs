@@ -1,0 +1,21 @@
+using ProtoBuf;
+
+namespace Contents.Regulation.Enemy_ActionParameter
+{
+	/// <summary>
+	/// 敵の行動パラメータ
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information
+	{
+		[ProtoMember(1)]
+		public uint ID;
+	}
+}

@@ -1,0 +1,24 @@
+using ProtoBuf;
+
+namespace Contents.Regulation.Mag_Parameter
+{
+	/// <summary>
+	/// マグのパラメータ
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information
+	{
+		[ProtoMember(1)]
+		public int Type;
+
+		[ProtoMember(2)]
+		public int Index;
+	}
+}

@@ -1,0 +1,19 @@
+using ProtoBuf;
+
+namespace Contents.Regulation.PA_IndividualParameter
+{
+	/// <summary>
+	/// フォトンアーツの個別パラメータ(添字で引く)
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information
+	{
+	}
+}

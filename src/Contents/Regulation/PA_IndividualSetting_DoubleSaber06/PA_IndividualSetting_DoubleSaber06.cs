@@ -1,0 +1,21 @@
+using ProtoBuf;
+
+namespace Contents.Regulation.PA_IndividualSetting_DoubleSaber06
+{
+	/// <summary>
+	/// フォトンアーツ個別設定 DoubleSaber06
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information
+	{
+		[ProtoMember(1)]
+		public byte ID;
+	}
+}

@@ -1,0 +1,36 @@
+using ProtoBuf;
+
+namespace Contents.Regulation.SpecialEquipment_AllAttributeResonance
+{
+	/// <summary>
+	/// 特殊装備の全属性共鳴
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information
+	{
+		[ProtoMember(1)]
+		public int Kind;
+
+		[ProtoMember(2)]
+		public int Type;
+
+		[ProtoMember(3)]
+		public int Sub;
+
+		[ProtoMember(4)]
+		public int Index;
+
+		[ProtoMember(5)]
+		public float AllAttributeResonanceRate;
+
+		[ProtoMember(6)]
+		public float AllAttributeResonanceLimitRate;
+	}
+}
