@@ -15,7 +15,7 @@ namespace Game.Tests
 {
 	public class ContentsTests
 	{
-		private static byte[] Proto<T>(T value)
+		internal static byte[] Proto<T>(T value)
 		{
 			using (var stream = new MemoryStream())
 			{
