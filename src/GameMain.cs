@@ -1,6 +1,7 @@
 using UnityEngine;
 
 using PSO2uApp;
+using SaveData;
 
 /// <summary>
 /// 起動処理。エンジンから呼ばれ、各部を生成して動かす。
@@ -11,6 +12,20 @@ public class GameMain : SingletonMonoBehaviour<GameMain>
 	/// ネイティブプラグイン
 	/// </summary>
 	public BindingPlugin BindingPlugin { get; private set; }
+
+	/// <summary>
+	/// セーブデータの暗号キーとIV (32バイトずつ)。シーンの設定としてホストが与え、コードには持たない。
+	/// エンジンの代役には Awake より前に値を入れるシーンがないため static にし、ホストが AddComponent の前に入れる。
+	/// </summary>
+	public static string saveKey;
+	public static string saveIv;
+
+	/// <summary>
+	/// セーブデータ (起動時に読み込み、以後保持する)
+	/// </summary>
+	public SystemData SystemData { get; private set; }
+	public AccountData AccountData { get; private set; }
+	public ContentsCacheData ContentsCacheData { get; private set; }
 
 	/// <summary>
 	/// Awake
@@ -31,5 +46,46 @@ public class GameMain : SingletonMonoBehaviour<GameMain>
 
 		gameObject.AddComponent<BindingObserver>();
 		Debug.Log( "GameMain: BindingObserver ready for native callbacks" );
+
+		// セーブデータ: Filer のフォルダ・鍵・コールバック
+		Filer.applicationPersistentDataPath = DataPathUtility.ApplicationPersistentDataPath;
+		Filer.applicationTemporaryCachePath = DataPathUtility.ApplicationTemporaryCachePath;
+		Filer.cryptoKey = saveKey;
+		Filer.cryptoIv = saveIv;
+		Filer.SetEncrypt = _ => { Filer.encrypt = Crypto.AESEncrypt( Filer.memStream.ToArray(), Filer.cryptoKey, Filer.cryptoIv ); };
+		Filer.SetDecrypt = _ => { Filer.decrypt = Crypto.AESDecrypt( Filer.decrypt, Filer.cryptoKey, Filer.cryptoIv ); };
+		Filer.SetSerializer = _ => {
+			byte[] bytes = Contents.Serializer.SerializeMemory( Filer.serializObj );
+			Filer.memStream.Write( bytes, 0, bytes.Length );
+		};
+		Filer.SetDeserializer = _ => { Filer.loadResult = Contents.Serializer.DeserializeMemory( Filer.memStream.ToArray(), Filer.type ); };
+
+		// ファイルがあれば読み込み、なければ初期値で作る
+		SystemData = new SystemData();
+		bool exists = SystemData.Exists();
+		if( exists ) {
+			SystemData.Load();
+		} else {
+			SystemData.Save();
+		}
+		Debug.Log( "GameMain: SystemData " + ( exists ? "loaded" : "created" ) + " FileSy.dat" );
+
+		AccountData = new AccountData();
+		exists = AccountData.Exists();
+		if( exists ) {
+			AccountData.Load();
+		} else {
+			AccountData.Save();
+		}
+		Debug.Log( "GameMain: AccountData " + ( exists ? "loaded" : "created" ) + " FileAc.dat" );
+
+		ContentsCacheData = new ContentsCacheData();
+		exists = ContentsCacheData.Exists( true );
+		if( exists ) {
+			ContentsCacheData.Load();
+		} else {
+			ContentsCacheData.Save();
+		}
+		Debug.Log( "GameMain: ContentsCacheData " + ( exists ? "loaded" : "created" ) + " FileCo.dat" );
 	}
 }

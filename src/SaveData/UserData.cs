@@ -561,6 +561,8 @@ namespace SaveData
 					{
 						targetCharaData.tradeItemFilterInfo = new Parameter.Item.TradeItemFilterInfo();
 					}
+					// CharaData is a struct, so the copy is written back for the defaults to be stored.
+					storage.charaData[i] = targetCharaData;
 
 					// The caller gets clones, so the stored settings change only through
 					// SetTradeItemSortFilter.
@@ -606,7 +608,7 @@ namespace SaveData
 
 						for( int j = 0; j < MAX_INFO_SAVEDATA; j++ )
 						{
-							Parameter.Item.EquipmentPalette equipment = initializeParameterEquipment(selectIdx);
+							Parameter.Item.EquipmentPalette equipment = initializeParameterEquipment(j);
 							paletteList.Add( equipment );
 						}
 						this.storage.charaData[i].favoriteEquipmentPalettes = paletteList.ToArray();
@@ -626,7 +628,7 @@ namespace SaveData
 						}
 						else if ( j >= this.storage.charaData[i].favoriteEquipmentPalettes.Length )
 						{
-							Parameter.Item.EquipmentPalette equipment = initializeParameterEquipment(selectIdx);
+							Parameter.Item.EquipmentPalette equipment = initializeParameterEquipment(j);
 							equipList.Add( equipment );
 						}
 						else
@@ -665,7 +667,7 @@ namespace SaveData
 						
 						for( int j = 0; j < MAX_INFO_SAVEDATA; j++ )
 						{
-							Parameter.Item.EquipmentPalette equipment = initializeParameterEquipment(selectIdx);
+							Parameter.Item.EquipmentPalette equipment = initializeParameterEquipment(j);
 							paletteList.Add( equipment );
 						}
 						this.storage.charaData[i].favoriteEquipmentPalettes = paletteList.ToArray();

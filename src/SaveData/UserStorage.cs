@@ -134,9 +134,9 @@ namespace SaveData
 
         public int unitEquipView;
 
-        public Item.SortType saveSortType;
+        public Definition.Item.SortType saveSortType;
 
-        public Item.SortType savePetSortType;
+        public Definition.Item.SortType savePetSortType;
 
         public int areaNo;
 

@@ -10,8 +10,8 @@ namespace Game.Tests
 	/// <summary>
 	/// Starts the program as the host example does: the engine's folders in a temp folder, an
 	/// object carrying GameMain, then Start. DataPathUtility resolves its folders once per
-	/// process, so every start uses the same folder, emptied first; any GameMain of an earlier
-	/// test is destroyed.
+	/// process, so every start uses the same folder, emptied first unless keepData is set; any
+	/// GameMain of an earlier test is destroyed. The save-data key and IV are test values.
 	/// </summary>
 	public static class GameHost
 	{
@@ -21,13 +21,13 @@ namespace Game.Tests
 
 		public static string Log { get; private set; }
 
-		public static GameObject Start()
+		public static GameObject Start(bool keepData = false)
 		{
 			if (Current != null)
 			{
 				UnityEngine.Object.Destroy(Current);
 			}
-			if (Directory.Exists(root))
+			if (!keepData && Directory.Exists(root))
 			{
 				Directory.Delete(root, true);
 			}
@@ -36,6 +36,8 @@ namespace Game.Tests
 			Directory.CreateDirectory(Application.persistentDataPath);
 			Directory.CreateDirectory(Application.temporaryCachePath);
 			Application.platform = RuntimePlatform.Android;
+			GameMain.saveKey = "0123456789abcdef0123456789abcdef";
+			GameMain.saveIv = "fedcba9876543210fedcba9876543210";
 
 			TextWriter console = Console.Out;
 			StringWriter log = new StringWriter();

@@ -1,0 +1,21 @@
+using ProtoBuf;
+
+namespace SaveData
+{
+	/// <summary>
+	/// Cached content, written by Filer through its serializer callbacks (protobuf), then masked.
+	/// An empty version with null contents means nothing is cached.
+	/// </summary>
+	[ProtoContract]
+	public class ContentsCacheStorage
+	{
+		[ProtoMember(1)]
+		public string version;
+
+		/// <summary>
+		/// The cached content bytes.
+		/// </summary>
+		[ProtoMember(2)]
+		public byte[] contents;
+	}
+}
