@@ -15,10 +15,9 @@ public class GameMain : SingletonMonoBehaviour<GameMain>
 
 	/// <summary>
 	/// セーブデータの暗号キーとIV (32バイトずつ)。シーンの設定としてホストが与え、コードには持たない。
-	/// エンジンの代役には Awake より前に値を入れるシーンがないため static にし、ホストが AddComponent の前に入れる。
 	/// </summary>
-	public static string saveKey;
-	public static string saveIv;
+	public string saveKey;
+	public string saveIv;
 
 	/// <summary>
 	/// セーブデータ (起動時に読み込み、以後保持する)

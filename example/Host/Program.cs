@@ -23,11 +23,14 @@ public static class Program
 		Directory.CreateDirectory(Application.persistentDataPath);
 		Directory.CreateDirectory(Application.temporaryCachePath);
 		Application.platform = RuntimePlatform.Android;
-		GameMain.saveKey = key;
-		GameMain.saveIv = iv;
 
+		// As a scene loads: the object's settings are filled in before it wakes.
 		GameObject main = new GameObject("GameMain");
-		main.AddComponent<GameMain>();
+		main.SetActive(false);
+		GameMain game = main.AddComponent<GameMain>();
+		game.saveKey = key;
+		game.saveIv = iv;
+		main.SetActive(true);
 		main.SendMessage("Start");
 		return 0;
 	}

@@ -1,6 +1,7 @@
 // Stand-in for the game engine's GameObject, Component, Transform and MonoBehaviour: not the
-// engine. AddComponent runs the component's Awake as the engine does, and SendMessage calls the
-// named method on the object's components (how the engine delivers Start and native callbacks).
+// engine. AddComponent runs the component's Awake as the engine does (on an inactive object, when
+// it is activated, so scene settings can be filled in first), and SendMessage calls the named
+// method on the object's components (how the engine delivers Start and native callbacks).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -10,6 +11,10 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		private readonly List<Component> components = new List<Component>();
+
+		private readonly List<Component> awaiting = new List<Component>();
+
+		private bool active = true;
 
 		public GameObject() : this("GameObject")
 		{
@@ -26,8 +31,26 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component
 		{
 			T component = Attach((T)Activator.CreateInstance(typeof(T), true));
-			Invoke(component, "Awake", null);
+			if (active)
+			{
+				Invoke(component, "Awake", null);
+			}
+			else
+			{
+				awaiting.Add(component);
+			}
 			return component;
+		}
+
+		public void SetActive(bool value)
+		{
+			active = value;
+			while (active && awaiting.Count > 0)
+			{
+				Component component = awaiting[0];
+				awaiting.RemoveAt(0);
+				Invoke(component, "Awake", null);
+			}
 		}
 
 		public T GetComponent<T>() where T : Component

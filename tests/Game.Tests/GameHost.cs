@@ -38,8 +38,6 @@ namespace Game.Tests
 			Application.platform = RuntimePlatform.Android;
 			// A start is a new process: no error flag is left from an earlier test.
 			SystemError.IsSystemError = false;
-			GameMain.saveKey = "0123456789abcdef0123456789abcdef";
-			GameMain.saveIv = "fedcba9876543210fedcba9876543210";
 
 			TextWriter console = Console.Out;
 			StringWriter log = new StringWriter();
@@ -47,7 +45,11 @@ namespace Game.Tests
 			try
 			{
 				Current = new GameObject("GameMain");
-				Current.AddComponent<GameMain>();
+				Current.SetActive(false);
+				GameMain game = Current.AddComponent<GameMain>();
+				game.saveKey = "0123456789abcdef0123456789abcdef";
+				game.saveIv = "fedcba9876543210fedcba9876543210";
+				Current.SetActive(true);
 				Current.SendMessage("Start");
 			}
 			finally
