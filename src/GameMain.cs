@@ -1,5 +1,6 @@
 using UnityEngine;
 
+using Contents;
 using PSO2uApp;
 using SaveData;
 
@@ -86,5 +87,34 @@ public class GameMain : SingletonMonoBehaviour<GameMain>
 			ContentsCacheData.Save();
 		}
 		Debug.Log( "GameMain: ContentsCacheData " + ( exists ? "loaded" : "created" ) + " FileCo.dat" );
+	}
+
+	/// <summary>
+	/// Start
+	/// </summary>
+	void Start()
+	{
+		// 保存済みのコンテンツを読み込んで配置する。ファイルのないコンテンツのバージョンは "_"
+		string[] names = { "AssetBundle", "Regulation", "ModelAssign", "Text", "Story" };
+		Version version = Contents.General.Database.GetFileVersion();
+		bool saved = false;
+		for( int i = 0; i < names.Length; i++ ) {
+			saved |= version.Get( (ContentsID)i ) != "_";
+		}
+		if( !saved ) {
+			Debug.Log( "GameMain: no contents saved yet" );
+			return;
+		}
+
+		Contents.General.Database.LoadFromFileAll();
+		Contents.General.Database.DeployAll();
+		for( int i = 0; i < names.Length; i++ ) {
+			ContentsID id = (ContentsID)i;
+			if( version.Get( id ) == "_" ) {
+				Debug.Log( "GameMain: contents " + names[i] + " not saved" );
+			} else {
+				Debug.Log( "GameMain: contents " + names[i] + " version " + version.Get( id ) + ( Contents.General.Database.IsDeploy( id ) ? " deployed" : " not deployed" ) );
+			}
+		}
 	}
 }

@@ -593,7 +593,7 @@ namespace Contents.AssetBundle
             }
 
             // 見つからなかった場合、汎用の物を返す
-            if (ret == null) { return GetInformation_SEWeapon(_weapon, 0); }
+            if (ret == null && _assign != 0) { return GetInformation_SEWeapon(_weapon, 0); }
 
             return ret;
         }

@@ -1,0 +1,19 @@
+using ProtoBuf;
+
+namespace Contents.AssetBundle.Icon_DropSmall
+{
+	/// <summary>
+	/// ドロップ(小)のアイコン
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information : Base.Information
+	{
+	}
+}

@@ -1,0 +1,19 @@
+using ProtoBuf;
+
+namespace Contents.AssetBundle.Icon_Mag
+{
+	/// <summary>
+	/// マグのアイコン
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information : Base.Information
+	{
+	}
+}

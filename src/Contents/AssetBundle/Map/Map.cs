@@ -1,0 +1,21 @@
+using ProtoBuf;
+
+namespace Contents.AssetBundle.Map
+{
+	/// <summary>
+	/// マップ
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information : Base.Information
+	{
+		[ProtoMember(1)]
+		public int Type;
+	}
+}

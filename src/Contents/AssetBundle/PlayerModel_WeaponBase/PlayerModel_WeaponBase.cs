@@ -1,0 +1,32 @@
+using ProtoBuf;
+
+namespace Contents.AssetBundle.PlayerModel_WeaponBase
+{
+	/// <summary>
+	/// プレイヤーの武器の基本モデル
+	/// </summary>
+	[ProtoContract]
+	public class Format : Base.Format
+	{
+		[ProtoMember(1)]
+		public string[] WeaponPath;
+
+		[ProtoMember(2)]
+		public Weapon[] Weapons;
+	}
+
+	/// <summary>
+	/// 武器種ごとの一覧
+	/// </summary>
+	[ProtoContract]
+	public class Weapon
+	{
+		[ProtoMember(1)]
+		public Information[] Information;
+	}
+
+	[ProtoContract]
+	public class Information : Base.Information
+	{
+	}
+}
