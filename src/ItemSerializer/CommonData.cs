@@ -32,7 +32,7 @@ namespace ItemSerializer
 				}
             	
 				//----------
-            	Parameter.Item.MasterNO masterNO = Parameter.Item.MasterNO.LongToMasterNO( charaItemCommon.masterno );
+            	Parameter.Item.MasterNO masterNO = ItemSerializer.MasterNO.LongToMasterNO( charaItemCommon.masterno );
             	switch( masterNO.Kind ){
             		//武器
             		case Definition.Item.KindID.Weapon :
@@ -45,9 +45,9 @@ namespace ItemSerializer
 							// This break leaves only the switch, not the do/while. That is enough
 							// here because isError is already set and nothing else runs before the
 							// fallback check.
-							if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0603, "Illegal item.");isError = true;break;}
+							if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0603, "Illegal item.");isError = true;break;}
 						}else{
-							SystemError.IsCheck(charaItemCommon.exparams != null, Common.Define.SystemErrorCode.UID.CODE_0604, "Wepaon (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
+							SystemError.IsCheck(charaItemCommon.exparams != null, SystemErrorCode.UID.CODE_0604, "Wepaon (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
 							isError = true;
 							break;
 						}
@@ -57,9 +57,9 @@ namespace ItemSerializer
 						if( charaItemCommon.exparams != null ){
 							Talreria.Common.O.Item.CostumeExParams exparams = (Talreria.Common.O.Item.CostumeExParams)charaItemCommon.exparams;
 							item = ItemSerializer.Costume.BaseData.SetupParameter( charaItemCommon, exparams, _NoInventory );
-							if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0605, "Illegal item.");isError = true;break;}
+							if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0605, "Illegal item.");isError = true;break;}
 						}else{
-							SystemError.IsCheck(charaItemCommon.exparams != null, Common.Define.SystemErrorCode.UID.CODE_0606, "Costume (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
+							SystemError.IsCheck(charaItemCommon.exparams != null, SystemErrorCode.UID.CODE_0606, "Costume (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
 							isError = true;
 						}
 						break;
@@ -68,16 +68,16 @@ namespace ItemSerializer
 						// Stack, Disc, WeaponCamouflage, LimitQuestKey and CraftItem need nothing
 						// beyond the common record, so exparams is never read for them.
 						item = ItemSerializer.Stack.BaseData.SetupParameter( charaItemCommon, _NoInventory );
-						if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0607, "Illegal item.");isError = true;break;}
+						if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0607, "Illegal item.");isError = true;break;}
 						break;
             		//アドオン
 					case Definition.Item.KindID.Addon :
 						if( charaItemCommon.exparams != null ){
 							Talreria.Common.O.Item.AddonExParams exparams = (Talreria.Common.O.Item.AddonExParams)charaItemCommon.exparams;
 							item = ItemSerializer.Addon.BaseData.SetupParameter( charaItemCommon, exparams, _NoInventory );
-							if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0608, "Illegal item.");isError = true;break;}
+							if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0608, "Illegal item.");isError = true;break;}
 						}else{
-							SystemError.IsCheck(charaItemCommon.exparams != null, Common.Define.SystemErrorCode.UID.CODE_0609, "Addon (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
+							SystemError.IsCheck(charaItemCommon.exparams != null, SystemErrorCode.UID.CODE_0609, "Addon (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
 							isError = true;
 						}
 						break;
@@ -86,46 +86,46 @@ namespace ItemSerializer
 						if( charaItemCommon.exparams != null ){
 							Talreria.Common.O.Item.PartsExParams exparams = (Talreria.Common.O.Item.PartsExParams)charaItemCommon.exparams;
 							item = ItemSerializer.Parts.BaseData.SetupParameter( charaItemCommon, exparams, _NoInventory );
-							if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0610, "Illegal item.");isError = true;break;}
+							if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0610, "Illegal item.");isError = true;break;}
 						}else{
-							SystemError.IsCheck(charaItemCommon.exparams != null, Common.Define.SystemErrorCode.UID.CODE_0611, "Parts (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
+							SystemError.IsCheck(charaItemCommon.exparams != null, SystemErrorCode.UID.CODE_0611, "Parts (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
 							isError = true;
 						}
 						break;
 					//ディスク
 					case Definition.Item.KindID.Disc :
 						item = ItemSerializer.Disc.BaseData.SetupParameter( charaItemCommon, _NoInventory );
-						if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0612, "Illegal item.");isError = true;break;}
+						if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0612, "Illegal item.");isError = true;break;}
 						break;
 					//ウェポンカモ
 					case Definition.Item.KindID.WeaponCamouflage :
 						item = ItemSerializer.WeaponCamouflage.BaseData.SetupParameter( charaItemCommon, _NoInventory );
-						if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0613, "Illegal item.");isError = true;break;}
+						if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0613, "Illegal item.");isError = true;break;}
 						break;
 					//ペットエッグ
 					case Definition.Item.KindID.PetEgg :
 						if( charaItemCommon.exparams != null ){
 							Talreria.Common.O.Item.PetEggParams exparams = (Talreria.Common.O.Item.PetEggParams)charaItemCommon.exparams;
 							item = ItemSerializer.PetEgg.BaseData.SetupParameter( charaItemCommon, exparams, _NoInventory );
-							if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0613, "Illegal item.");isError = true;break;}
+							if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0613, "Illegal item.");isError = true;break;}
 						}else{
-							SystemError.IsCheck(charaItemCommon.exparams != null, Common.Define.SystemErrorCode.UID.CODE_0611, "PetEgg (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
+							SystemError.IsCheck(charaItemCommon.exparams != null, SystemErrorCode.UID.CODE_0611, "PetEgg (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
 							isError = true;
 						}
 						break;
 						//制限クエキー
 					case Definition.Item.KindID.LimitQuestKey :
 						item = ItemSerializer.QuestKey.BaseData.SetupParameter( charaItemCommon, _NoInventory );
-						if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0613, "Illegal item.");isError = true;break;}
+						if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0613, "Illegal item.");isError = true;break;}
 						break;
 					//ガジェット
 					case Definition.Item.KindID.Gadget :
 						if( charaItemCommon.exparams != null ){
 							Talreria.Common.O.Item.GadgetExParams exparams = (Talreria.Common.O.Item.GadgetExParams)charaItemCommon.exparams;
 							item = ItemSerializer.Gadget.BaseData.SetupParameter( charaItemCommon, exparams, _NoInventory );
-							if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0613, "Illegal item.");isError = true;break;}
+							if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0613, "Illegal item.");isError = true;break;}
 						}else{
-							SystemError.IsCheck(charaItemCommon.exparams != null, Common.Define.SystemErrorCode.UID.CODE_0611, "Gadget (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
+							SystemError.IsCheck(charaItemCommon.exparams != null, SystemErrorCode.UID.CODE_0611, "Gadget (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
 							isError = true;
 						}
 						break;
@@ -134,9 +134,9 @@ namespace ItemSerializer
 						if( charaItemCommon.exparams != null ){
 							Talreria.Common.O.Item.ChipExParams exparams = (Talreria.Common.O.Item.ChipExParams)charaItemCommon.exparams;
 							item = ItemSerializer.Chip.BaseData.SetupParameter( charaItemCommon, exparams, _NoInventory );
-							if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0614, "Illegal item.");isError = true;break;}
+							if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0614, "Illegal item.");isError = true;break;}
 						}else{
-							SystemError.IsCheck(charaItemCommon.exparams != null, Common.Define.SystemErrorCode.UID.CODE_0615, "Chip (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
+							SystemError.IsCheck(charaItemCommon.exparams != null, SystemErrorCode.UID.CODE_0615, "Chip (" + charaItemCommon.name + ") charaItemCommon.exparams != null." );
 							isError = true;
 						}
 						break;
@@ -145,7 +145,7 @@ namespace ItemSerializer
 						// Craft materials have no type of their own and reuse the common
 						// validation path in SetupParameter.
 						item = CommonData.SetupParameter( charaItemCommon, _NoInventory );
-						if( null == item ){SystemError.IsCheck(item != null, Common.Define.SystemErrorCode.UID.CODE_0574, "Illegal item.");isError = true;break;}
+						if( null == item ){SystemError.IsCheck(item != null, SystemErrorCode.UID.CODE_0574, "Illegal item.");isError = true;break;}
 						break;
 					//メセタ
 					case Definition.Item.KindID.Meseta :
@@ -210,10 +210,10 @@ namespace ItemSerializer
 			Parameter.Item.CommonData data = new Parameter.Item.CommonData();
 
             //----------
-			Parameter.Item.MasterNO masterNO = Parameter.Item.MasterNO.LongToMasterNO( common.masterno );
+			Parameter.Item.MasterNO masterNO = ItemSerializer.MasterNO.LongToMasterNO( common.masterno );
 
 			//----------
-			if( SystemError.IsCheck( System.Enum.IsDefined( typeof( Definition.Item.KindID ), masterNO.Kind ), Common.Define.SystemErrorCode.UID.CODE_0577, "ItemNO[" + common.itemno + "]:Definition of unexpected came." )){
+			if( SystemError.IsCheck( System.Enum.IsDefined( typeof( Definition.Item.KindID ), masterNO.Kind ), SystemErrorCode.UID.CODE_0577, "ItemNO[" + common.itemno + "]:Definition of unexpected came." )){
                 // IsCheck returns true when the condition fails, so every "if( IsCheck( ok, ... )
                 // ) return null" pattern means "reject when not ok".
                 return null;
@@ -227,7 +227,7 @@ namespace ItemSerializer
 			
 			//アイテムではない
 			if( string.IsNullOrEmpty( data.Name ) ){
-				SystemError.IsCheck(false, Common.Define.SystemErrorCode.UID.CODE_0580, "ItemNO[" + common.itemno + "]:Not items.", true );
+				SystemError.IsCheck(false, SystemErrorCode.UID.CODE_0580, "ItemNO[" + common.itemno + "]:Not items.", true );
 				// An empty name means no text entry was found. The item is still returned, flagged
 				// IsPCOnly, and it skips the inventory and rarity checks that follow.
 				data.IsPCOnly = true;
@@ -235,12 +235,12 @@ namespace ItemSerializer
 			}
 
             //常設インベントリでIDが存在しない
-			if( SystemError.IsCheck( data.ItemNO != 0 || _NoInventory, Common.Define.SystemErrorCode.UID.CODE_0582, "ItemNO[" + common.itemno + "]:Illegal itemNO.", true )){
+			if( SystemError.IsCheck( data.ItemNO != 0 || _NoInventory, SystemErrorCode.UID.CODE_0582, "ItemNO[" + common.itemno + "]:Illegal itemNO.", true )){
 				return null;
 			}
 
             //レアリティが0以下
-			if( SystemError.IsCheck( ( data.Rarity > 0 ), Common.Define.SystemErrorCode.UID.CODE_0583, "ItemNO[" + common.itemno + "]:Illegal rarity.", true )){
+			if( SystemError.IsCheck( ( data.Rarity > 0 ), SystemErrorCode.UID.CODE_0583, "ItemNO[" + common.itemno + "]:Illegal rarity.", true )){
 				return null;
 			}
 
@@ -255,7 +255,7 @@ namespace ItemSerializer
 		/// </summary>
 		public static Parameter.Item.CommonData SetupCommonParameter( Talreria.Common.O.Item.CharaItemCommon common )
 		{
-            Parameter.Item.MasterNO masterNO = Parameter.Item.MasterNO.LongToMasterNO( common.masterno );
+            Parameter.Item.MasterNO masterNO = ItemSerializer.MasterNO.LongToMasterNO( common.masterno );
 			Parameter.Item.CommonData data = null;
 
 			switch( masterNO.Kind ){
@@ -308,7 +308,7 @@ namespace ItemSerializer
 			if( result ){
 				data.IconID = icon;
 			}else{
-				SystemError.IsCheck(false, Common.Define.SystemErrorCode.UID.CODE_0409, "ItemNO[" + common.itemno + "]:Item is invalid. [" + common.name + "]" );
+				SystemError.IsCheck(false, SystemErrorCode.UID.CODE_0409, "ItemNO[" + common.itemno + "]:Item is invalid. [" + common.name + "]" );
 				return null;
 			}
 			

@@ -42,7 +42,7 @@ namespace ItemSerializer.Addon
 
 			item.Static          = ItemSerializer.Addon.Static.InitializeParameter( item.Type );
 			item.Dynamic         = ItemSerializer.Addon.Dynamic.InitializeParameter();
-			item.EquipInformation= ItemSerializer.Addon.EquipInformation.InitializeParameter();
+			item.EquipInformation= ItemSerializer.EquipInformation.InitializeParameter();
 			item.Spec            = ItemSerializer.Addon.Spec.InitializeParameter();
 
             //----------
@@ -59,12 +59,12 @@ namespace ItemSerializer.Addon
 			Parameter.Item.Addon.BaseData data = new Parameter.Item.Addon.BaseData();
 
             //----------
-			Parameter.Item.MasterNO masterNO = Parameter.Item.MasterNO.LongToMasterNO( common.masterno );
+			Parameter.Item.MasterNO masterNO = ItemSerializer.MasterNO.LongToMasterNO( common.masterno );
 
-			if( SystemError.IsCheck( System.Enum.IsDefined( typeof( Definition.Item.KindID ), masterNO.Kind ), Common.Define.SystemErrorCode.UID.CODE_0262, "ItemNO[" + common.itemno + "]:Definition of unexpected came." )){
+			if( SystemError.IsCheck( System.Enum.IsDefined( typeof( Definition.Item.KindID ), masterNO.Kind ), SystemErrorCode.UID.CODE_0262, "ItemNO[" + common.itemno + "]:Definition of unexpected came." )){
                 return null;
 			}
-			if( SystemError.IsCheck( masterNO.Kind == Definition.Item.KindID.Addon, Common.Define.SystemErrorCode.UID.CODE_0263, "ItemNO[" + common.itemno + "]:Not addon items." )){
+			if( SystemError.IsCheck( masterNO.Kind == Definition.Item.KindID.Addon, SystemErrorCode.UID.CODE_0263, "ItemNO[" + common.itemno + "]:Not addon items." )){
 				return null;
 			}
 			switch( masterNO.Type ){
@@ -74,7 +74,7 @@ namespace ItemSerializer.Addon
 				case Definition.Item.TypeID.WeaponTwinDagger :
 						break;
 				default :
-					SystemError.IsCheck(false, Common.Define.SystemErrorCode.UID.CODE_0264, "ItemNO[" + common.itemno + "]:Not addon items." );
+					SystemError.IsCheck(false, SystemErrorCode.UID.CODE_0264, "ItemNO[" + common.itemno + "]:Not addon items." );
 					return null;
 			}
 			
@@ -86,7 +86,7 @@ namespace ItemSerializer.Addon
 			
 			//アイテムではない
 			if( string.IsNullOrEmpty( data.Name ) ){
-				SystemError.IsCheck(false, Common.Define.SystemErrorCode.UID.CODE_0339, "ItemNO[" + common.itemno + "]:Not addon items. Kynd[" + data.Kind + "]:Type[" + data.Type + "]:Sub[" + data.Sub + "]:Index[" + data.Index + "]", true );
+				SystemError.IsCheck(false, SystemErrorCode.UID.CODE_0339, "ItemNO[" + common.itemno + "]:Not addon items. Kynd[" + data.Kind + "]:Type[" + data.Type + "]:Sub[" + data.Sub + "]:Index[" + data.Index + "]", true );
 				data.IsPCOnly = true;
             	// A nameless addon returns before Static, Dynamic, EquipInformation and Spec are
             	// set, so those fields stay as the constructor left them.
@@ -94,44 +94,44 @@ namespace ItemSerializer.Addon
 			}
 
 			//アドオンではない
-			if( SystemError.IsCheck( data.ItemID == Definition.Item.ItemID.Addon, Common.Define.SystemErrorCode.UID.CODE_0266, "ItemNO[" + common.itemno + "]:Illegal itemID.", true )){
+			if( SystemError.IsCheck( data.ItemID == Definition.Item.ItemID.Addon, SystemErrorCode.UID.CODE_0266, "ItemNO[" + common.itemno + "]:Illegal itemID.", true )){
 				return null;
 			}
 			
 			//インベントリに必要なのにIDが存在しない
-			if( SystemError.IsCheck( data.ItemNO != 0 || _NoInventory, Common.Define.SystemErrorCode.UID.CODE_0267, "ItemNO[" + common.itemno + "]:Illegal itemNO.", true )){
+			if( SystemError.IsCheck( data.ItemNO != 0 || _NoInventory, SystemErrorCode.UID.CODE_0267, "ItemNO[" + common.itemno + "]:Illegal itemNO.", true )){
 				return null;
 			}
 
 			//レアリティが0以下
-			if( SystemError.IsCheck( ( data.Rarity > 0 ), Common.Define.SystemErrorCode.UID.CODE_0268, "ItemNO[" + common.itemno + "]:Illegal rarity.", true )){
+			if( SystemError.IsCheck( ( data.Rarity > 0 ), SystemErrorCode.UID.CODE_0268, "ItemNO[" + common.itemno + "]:Illegal rarity.", true )){
 				return null;
 			}
 			
 			//IconIDが2000000番台ではない
-			if( SystemError.IsCheck( data.IconID / 1000000 == 2, Common.Define.SystemErrorCode.UID.CODE_0269, "ItemNO[" + common.itemno + "]:Illegal iconID.", true )){
+			if( SystemError.IsCheck( data.IconID / 1000000 == 2, SystemErrorCode.UID.CODE_0269, "ItemNO[" + common.itemno + "]:Illegal iconID.", true )){
 				return null;
 			}
 			
 			data.Static = ItemSerializer.Addon.Static.InitializeParameter( data.Type );
-			if( SystemError.IsCheck( data.Static != null, Common.Define.SystemErrorCode.UID.CODE_0270, "ItemNO[" + common.itemno + "]:Addon static parameter is null." )){
+			if( SystemError.IsCheck( data.Static != null, SystemErrorCode.UID.CODE_0270, "ItemNO[" + common.itemno + "]:Addon static parameter is null." )){
 				return null;
 			}
 			
 			// Dynamic has to be filled before Spec, because Spec's grind multiplier reads
 			// Dynamic.Grind.
 			data.Dynamic = ItemSerializer.Addon.Dynamic.SetupParameter( common, param );
-			if( SystemError.IsCheck( data.Dynamic != null, Common.Define.SystemErrorCode.UID.CODE_0271, "ItemNO[" + common.itemno + "]:Addon dynamic parameter is null." )){
+			if( SystemError.IsCheck( data.Dynamic != null, SystemErrorCode.UID.CODE_0271, "ItemNO[" + common.itemno + "]:Addon dynamic parameter is null." )){
 				return null;
 			}
 			
-			data.EquipInformation = ItemSerializer.Addon.EquipInformation.SetupParameter( common );
-			if( SystemError.IsCheck( data.EquipInformation != null, Common.Define.SystemErrorCode.UID.CODE_0272, "ItemNO[" + common.itemno + "]:Addon equip parameter is null." )){
+			data.EquipInformation = ItemSerializer.EquipInformation.SetupParameter( common );
+			if( SystemError.IsCheck( data.EquipInformation != null, SystemErrorCode.UID.CODE_0272, "ItemNO[" + common.itemno + "]:Addon equip parameter is null." )){
 				return null;
 			}
 			
 			data.Spec = ItemSerializer.Addon.Spec.SetupParameter( param, (uint)data.Rarity, (uint)data.Dynamic.Grind );
-			if( SystemError.IsCheck( data.Spec != null, Common.Define.SystemErrorCode.UID.CODE_0273, "ItemNO[" + common.itemno + "]:Addon spec parameter is null." )){
+			if( SystemError.IsCheck( data.Spec != null, SystemErrorCode.UID.CODE_0273, "ItemNO[" + common.itemno + "]:Addon spec parameter is null." )){
 				return null;
 			}
 

@@ -95,7 +95,7 @@ namespace ItemSerializer.Chip
 			baseData.IsPaidScratch = false;
 			baseData.Static = ItemSerializer.Chip.Static.InitializeParameter(_dummyIndex);
 			baseData.Dynamic = ItemSerializer.Chip.Dynamic.InitializeParameter(_dummyIndex);
-			baseData.EquipInformation = ItemSerializer.Chip.EquipInformation.InitializeParameter();
+			baseData.EquipInformation = ItemSerializer.EquipInformation.InitializeParameter();
 			baseData.Spec = ItemSerializer.Chip.Spec.InitializeParameter(_dummyIndex);
 			baseData.LimitedEffects = ItemSerializer.Chip.LimitedEffects.InitializeParameter(_dummyIndex);
 			baseData.WPCAbiReleaseEffect = ItemSerializer.Chip.WPCAbilityReleaseEffect.InitializeParameter();
@@ -111,7 +111,7 @@ namespace ItemSerializer.Chip
 		public static Parameter.Item.Chip.BaseData SetupParameter(Talreria.Common.O.Item.CharaItemCommon common, Talreria.Common.O.Item.ChipExParams param, bool _isNoInventory = false)
 		{
 			Parameter.Item.Chip.BaseData baseData = new Parameter.Item.Chip.BaseData();		
-			MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
+			Parameter.Item.MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
 			// The kind must be a defined KindID before it is compared with Chip, so that a corrupt
 			// master number gets its own error code.
 			if (SystemError.IsCheck(Enum.IsDefined(typeof(KindID), masterNO.Kind), SystemErrorCode.UID.CODE_0274, "ItemNO[" + common.itemno + "]:Definition of unexpected came."))
@@ -127,7 +127,7 @@ namespace ItemSerializer.Chip
 			// Only the weapon chip types listed below are accepted; every other type is rejected
 			// with null.
 			default:
-				SystemError.IsCheck(isTrue_: false, SystemErrorCode.UID.CODE_0276, "ItemNO[" + common.itemno + "]:Not chip items.");
+				SystemError.IsCheck(condition: false, SystemErrorCode.UID.CODE_0276, "ItemNO[" + common.itemno + "]:Not chip items.");
 				return null;
 			case TypeID.WeaponSword:
 			case TypeID.WeaponWiredLance:
@@ -159,7 +159,7 @@ namespace ItemSerializer.Chip
 				}
 				else
 				{
-					SystemError.IsCheck(isTrue_: false, SystemErrorCode.UID.CODE_0277, "ItemNO[" + common.itemno + "]:Not chip items.", isStop_: true);
+					SystemError.IsCheck(condition: false, SystemErrorCode.UID.CODE_0277, "ItemNO[" + common.itemno + "]:Not chip items.", bAccept: true);
 					baseData.IsPCOnly = true;
 					return baseData;
 				}
@@ -172,7 +172,7 @@ namespace ItemSerializer.Chip
 				// caught here.
 				baseData.IconID = ulong.Parse(common.icon);
 				baseData.Price = (ulong)common.basevalue;
-				if (SystemError.IsCheck(baseData.ItemID == ItemID.Chip, SystemErrorCode.UID.CODE_0278, "ItemNO[" + common.itemno + "]:Illegal itemID.【" + baseData.ItemID + "】", isStop_: true))
+				if (SystemError.IsCheck(baseData.ItemID == ItemID.Chip, SystemErrorCode.UID.CODE_0278, "ItemNO[" + common.itemno + "]:Illegal itemID.【" + baseData.ItemID + "】", bAccept: true))
 				{
 					return null;
 				}
@@ -180,11 +180,11 @@ namespace ItemSerializer.Chip
 				// material-chip count check below is skipped as well.
 				if (!_isNoInventory)
 				{
-					if (SystemError.IsCheck(baseData.ItemNO != 0, SystemErrorCode.UID.CODE_0279, "ItemNO[" + common.itemno + "]:Illegal itemNO.【" + baseData.ItemNO + "】", isStop_: true))
+					if (SystemError.IsCheck(baseData.ItemNO != 0, SystemErrorCode.UID.CODE_0279, "ItemNO[" + common.itemno + "]:Illegal itemNO.【" + baseData.ItemNO + "】", bAccept: true))
 					{
 						return null;
 					}
-					if (SystemError.IsCheck(baseData.Rarity > 0, SystemErrorCode.UID.CODE_0280, "ItemNO[" + common.itemno + "]:Illegal rarity.【" + baseData.Rarity + "】", isStop_: true))
+					if (SystemError.IsCheck(baseData.Rarity > 0, SystemErrorCode.UID.CODE_0280, "ItemNO[" + common.itemno + "]:Illegal rarity.【" + baseData.Rarity + "】", bAccept: true))
 					{
 						return null;
 					}
@@ -211,7 +211,7 @@ namespace ItemSerializer.Chip
 				{
 					return null;
 				}
-				baseData.EquipInformation = ItemSerializer.Chip.EquipInformation.SetupParameter(common);
+				baseData.EquipInformation = ItemSerializer.EquipInformation.SetupParameter(common);
 				if (SystemError.IsCheck(baseData.EquipInformation != null, SystemErrorCode.UID.CODE_0283, "ItemNO[" + common.itemno + "]:Chip equip parameter is null."))
 				{
 					return null;
@@ -225,7 +225,7 @@ namespace ItemSerializer.Chip
 				}
 				// Material chips must carry a positive stack count. Other chips are not checked
 				// here.
-				if (!_isNoInventory && baseData.IsMaterialChip && SystemError.IsCheck(baseData.Dynamic.Num > 0, SystemErrorCode.UID.CODE_0285, "ItemNO[" + common.itemno + "]:Illegal Chip Num.", isStop_: true))
+				if (!_isNoInventory && baseData.IsMaterialChip && SystemError.IsCheck(baseData.Dynamic.Num > 0, SystemErrorCode.UID.CODE_0285, "ItemNO[" + common.itemno + "]:Illegal Chip Num.", bAccept: true))
 				{
 					return null;
 				}
@@ -295,7 +295,7 @@ namespace ItemSerializer.Chip
 			double num3 = baseData.Spec.ElementGrowth;
 			double num4 = (double)num2 * num3;
 			double num5 = (double)baseData.Spec.ElementBaseParam + num4;
-			baseData.Dynamic.ElementAdd = (int)Parameter.Item.Calc.ToHalfAdjust(num5, 1);
+			baseData.Dynamic.ElementAdd = (int)global::Calc.ToHalfAdjust(num5, 1);
 		}
 
 		/// <summary>
@@ -326,7 +326,7 @@ namespace ItemSerializer.Chip
 			double num3 = baseData.Spec.HpGrowth;
 			double num4 = (double)num2 * num3;
 			double num5 = (double)baseData.Spec.HpBaseParam + num4;
-			baseData.Dynamic.HpAdd = (int)Parameter.Item.Calc.ToHalfAdjust(num5, 1);
+			baseData.Dynamic.HpAdd = (int)global::Calc.ToHalfAdjust(num5, 1);
 		}
 
 		/// <summary>
@@ -357,7 +357,7 @@ namespace ItemSerializer.Chip
 			double num3 = baseData.Spec.CpGrowth;
 			double num4 = (double)num2 * num3;
 			double num5 = (double)baseData.Spec.CpBaseParam + num4;
-			baseData.Dynamic.CpAdd = (int)Parameter.Item.Calc.ToHalfAdjust(num5, 1);
+			baseData.Dynamic.CpAdd = (int)global::Calc.ToHalfAdjust(num5, 1);
 		}
 
 		/// <summary>
@@ -367,7 +367,7 @@ namespace ItemSerializer.Chip
 		public static Parameter.Item.Chip.BaseData ScratchSetUpParameter(Talreria.Common.O.Item.CharaItemCommon common, Talreria.Common.O.Item.ChipExParams param)
 		{
 			Parameter.Item.Chip.BaseData baseData = new Parameter.Item.Chip.BaseData();			
-			MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
+			Parameter.Item.MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
 			if (SystemError.IsCheck(Enum.IsDefined(typeof(KindID), masterNO.Kind), SystemErrorCode.UID.CODE_0306, "ItemNO[" + common.itemno + "]:Definition of unexpected came."))
 			{
 				return null;
@@ -379,7 +379,7 @@ namespace ItemSerializer.Chip
 			switch (masterNO.Type)
 			{
 			default:
-				SystemError.IsCheck(isTrue_: false, SystemErrorCode.UID.CODE_0308, "ItemNO[" + common.itemno + "]:Not chip items.");
+				SystemError.IsCheck(condition: false, SystemErrorCode.UID.CODE_0308, "ItemNO[" + common.itemno + "]:Not chip items.");
 				return null;
 			case TypeID.WeaponSword:
 			case TypeID.WeaponWiredLance:
@@ -408,7 +408,7 @@ namespace ItemSerializer.Chip
 				}
 				else
 				{
-					SystemError.IsCheck(isTrue_: false, SystemErrorCode.UID.CODE_0309, "ItemNO[" + common.itemno + "]:Not chip items.", isStop_: true);
+					SystemError.IsCheck(condition: false, SystemErrorCode.UID.CODE_0309, "ItemNO[" + common.itemno + "]:Not chip items.", bAccept: true);
 					baseData.IsPCOnly = true;
 					return baseData;
 				}
@@ -419,13 +419,13 @@ namespace ItemSerializer.Chip
 				baseData.SortOrder = common.sortindex;
 				baseData.IconID = ulong.Parse(common.icon);
 				baseData.Price = (ulong)common.basevalue;
-				if (SystemError.IsCheck(baseData.ItemID == ItemID.Chip, SystemErrorCode.UID.CODE_0310, "ItemNO[" + common.itemno + "]:Illegal itemID.【" + baseData.ItemID + "】", isStop_: true))
+				if (SystemError.IsCheck(baseData.ItemID == ItemID.Chip, SystemErrorCode.UID.CODE_0310, "ItemNO[" + common.itemno + "]:Illegal itemID.【" + baseData.ItemID + "】", bAccept: true))
 				{
 					return null;
 				}
 				// Unlike SetupParameter, the ItemNO check is absent here, so an ItemNO of 0 is
 				// accepted.
-				if (SystemError.IsCheck(baseData.Rarity > 0, SystemErrorCode.UID.CODE_0311, "ItemNO[" + common.itemno + "]:Illegal rarity.【" + baseData.Rarity + "】", isStop_: true))
+				if (SystemError.IsCheck(baseData.Rarity > 0, SystemErrorCode.UID.CODE_0311, "ItemNO[" + common.itemno + "]:Illegal rarity.【" + baseData.Rarity + "】", bAccept: true))
 				{
 					return null;
 				}
@@ -451,7 +451,7 @@ namespace ItemSerializer.Chip
 				{
 					return null;
 				}
-				baseData.EquipInformation = ItemSerializer.Chip.EquipInformation.SetupParameter(common);
+				baseData.EquipInformation = ItemSerializer.EquipInformation.SetupParameter(common);
 				if (SystemError.IsCheck(baseData.EquipInformation != null, SystemErrorCode.UID.CODE_0314, "ItemNO[" + common.itemno + "]:Chip equip parameter is null."))
 				{
 					return null;
@@ -463,7 +463,7 @@ namespace ItemSerializer.Chip
 				}
 				// The error code is shared with SetupParameter's count check, so a report with
 				// this code does not tell the two paths apart.
-				if (baseData.IsMaterialChip && SystemError.IsCheck(baseData.Dynamic.Num > 0, SystemErrorCode.UID.CODE_0285, "ItemNO[" + common.itemno + "]:Illegal Chip Num.", isStop_: true))
+				if (baseData.IsMaterialChip && SystemError.IsCheck(baseData.Dynamic.Num > 0, SystemErrorCode.UID.CODE_0285, "ItemNO[" + common.itemno + "]:Illegal Chip Num.", bAccept: true))
 				{
 					return null;
 				}
@@ -485,7 +485,7 @@ namespace ItemSerializer.Chip
 		public static Parameter.Item.Chip.BaseData FriendSetupParameter(Talreria.Common.O.Item.FriendItemCommon common, Talreria.Common.O.Item.FriendChipExParams param)
 		{
 			Parameter.Item.Chip.BaseData baseData = new Parameter.Item.Chip.BaseData();
-			MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
+			Parameter.Item.MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
 			if (SystemError.IsCheck(Enum.IsDefined(typeof(KindID), masterNO.Kind), SystemErrorCode.UID.CODE_0316, "ItemNO[" + common.itemno + "]:Definition of unexpected came."))
 			{
 				return null;
@@ -497,7 +497,7 @@ namespace ItemSerializer.Chip
 			switch (masterNO.Type)
 			{
 			default:
-				SystemError.IsCheck(isTrue_: false, SystemErrorCode.UID.CODE_0318, "ItemNO[" + common.itemno + "]:Not chip items.");
+				SystemError.IsCheck(condition: false, SystemErrorCode.UID.CODE_0318, "ItemNO[" + common.itemno + "]:Not chip items.");
 				return null;
 			case TypeID.WeaponSword:
 			case TypeID.WeaponWiredLance:
@@ -526,7 +526,7 @@ namespace ItemSerializer.Chip
 				}
 				else
 				{
-					SystemError.IsCheck(isTrue_: false, SystemErrorCode.UID.CODE_0319, "ItemNO[" + common.itemno + "]:Not chip items.", isStop_: true);
+					SystemError.IsCheck(condition: false, SystemErrorCode.UID.CODE_0319, "ItemNO[" + common.itemno + "]:Not chip items.", bAccept: true);
 					baseData.IsPCOnly = true;
 					return baseData;
 				}
@@ -536,11 +536,11 @@ namespace ItemSerializer.Chip
 				baseData.Name = text;
 				baseData.Rarity = common.rarity;
 				baseData.IconID = ulong.Parse(common.icon);
-				if (SystemError.IsCheck(baseData.ItemID == ItemID.Chip, SystemErrorCode.UID.CODE_0320, "ItemNO[" + common.itemno + "]:Illegal itemID.【" + baseData.ItemID + "】", isStop_: true))
+				if (SystemError.IsCheck(baseData.ItemID == ItemID.Chip, SystemErrorCode.UID.CODE_0320, "ItemNO[" + common.itemno + "]:Illegal itemID.【" + baseData.ItemID + "】", bAccept: true))
 				{
 					return null;
 				}
-				if (SystemError.IsCheck(baseData.Rarity > 0, SystemErrorCode.UID.CODE_0321, "ItemNO[" + common.itemno + "]:Illegal rarity.【" + baseData.Rarity + "】", isStop_: true))
+				if (SystemError.IsCheck(baseData.Rarity > 0, SystemErrorCode.UID.CODE_0321, "ItemNO[" + common.itemno + "]:Illegal rarity.【" + baseData.Rarity + "】", bAccept: true))
 				{
 					return null;
 				}
@@ -554,7 +554,7 @@ namespace ItemSerializer.Chip
 				{
 					return null;
 				}
-				baseData.EquipInformation = ItemSerializer.Chip.EquipInformation.SetupParameter();
+				baseData.EquipInformation = ItemSerializer.EquipInformation.SetupParameter();
 				if (SystemError.IsCheck(baseData.EquipInformation != null, SystemErrorCode.UID.CODE_0324, "ItemNO[" + common.itemno + "]:Chip equip parameter is null."))
 				{
 					return null;
@@ -587,7 +587,7 @@ namespace ItemSerializer.Chip
 			{
 				return information_Name.Name;
 			}
-			SystemError.IsCheck(isTrue_: false, SystemErrorCode.UID.CODE_0326, "result.Name = Dummy");
+			SystemError.IsCheck(condition: false, SystemErrorCode.UID.CODE_0326, "result.Name = Dummy");
 			return "Dummy";
 		}
 	}

@@ -1,5 +1,4 @@
 using Talreria.Common.O.Item;
-using Contents.Regulation.Chip;
 using Contents.Text;
 using Parameter.Item;
 using Parameter.Item.Chip;

@@ -1,6 +1,5 @@
 using Talreria.Common.O.Item;
 using Contents.Regulation;
-using Contents.Regulation.Chip;
 using Contents.Text;
 using Parameter.Item;
 using Parameter.Item.Chip;
@@ -119,7 +118,7 @@ namespace ItemSerializer.Chip
 			/*
 			 * アビリティ名称、アビリティ最大レベル取得
 			 */
-			Chip_AbilityParameter.Information			chipAbilityParameterInfo		= null;
+			Contents.Regulation.Chip_AbilityParameter.Information			chipAbilityParameterInfo		= null;
 
 			// アクティブパラメータ
 			chipAbilityParameterInfo = Contents.Regulation.Database.GetInformation_ChipAbilityActiveParameter( (uint)param.abilityid );
@@ -262,7 +261,7 @@ namespace ItemSerializer.Chip
 			/*
 			 * アビリティ名称、アビリティ最大レベル取得
 			 */
-			Chip_AbilityParameter.Information chipAbilityParameterInfo = null;
+			Contents.Regulation.Chip_AbilityParameter.Information chipAbilityParameterInfo = null;
 
 			// アクティブパラメータ
 			chipAbilityParameterInfo = Contents.Regulation.Database.GetInformation_ChipAbilityActiveParameter( (uint)param.abilityid );

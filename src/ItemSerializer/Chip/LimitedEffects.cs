@@ -1,6 +1,5 @@
 using Talreria.Common.O.Item;
 using Contents.Regulation;
-using Contents.Regulation.Chip;
 using Contents.Text;
 using Parameter.Item;
 using Parameter.Item.Chip;

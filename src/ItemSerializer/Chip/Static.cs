@@ -1,6 +1,5 @@
 using Talreria.Common.O.Item;
 using Contents.Regulation;
-using Contents.Regulation.Chip;
 using Parameter.Item;
 using Parameter.Item.Chip;
 using System;
@@ -86,7 +85,7 @@ namespace ItemSerializer.Chip
 
 			// The ability ID is looked up first in the active table and only on a miss in the
 			// support table, so an ID present in both resolves to its active entry.
-			Chip_AbilityParameter.Information chipAbilityParameterInfo = null;
+			Contents.Regulation.Chip_AbilityParameter.Information chipAbilityParameterInfo = null;
 
 			// アクティブパラメータ
 			chipAbilityParameterInfo = Database.GetInformation_ChipAbilityActiveParameter( (uint)param.abilityid );
@@ -152,7 +151,7 @@ namespace ItemSerializer.Chip
 			// types and in reporting with error code 0329.
 			Parameter.Item.Chip.Static result = new Parameter.Item.Chip.Static();
 
-			Chip_AbilityParameter.Information chipAbilityParameterInfo = null;
+			Contents.Regulation.Chip_AbilityParameter.Information chipAbilityParameterInfo = null;
 
 			// アクティブパラメータ
 			chipAbilityParameterInfo = Database.GetInformation_ChipAbilityActiveParameter( (uint)param.abilityid );

@@ -2,6 +2,7 @@ using System;
 
 using Talreria.Common;
 using Talreria.Common.O.Item;
+using Talreria.Common.O.Character;
 
 namespace ItemSerializer.Costume
 {

@@ -12,7 +12,7 @@ namespace ItemSerializer.Gadget
             var parameter = new Parameter.Item.Gadget.BaseData();
 
             //>  マスターNOの分析
-            var analyze = Parameter.Item.MasterNO.LongToMasterNO(common.masterno);
+            var analyze = ItemSerializer.MasterNO.LongToMasterNO(common.masterno);
 
             //>  定義外チェック
             if (SystemError.IsCheck(System.Enum.IsDefined(typeof(Definition.Item.KindID), analyze.Kind), SystemErrorCode.UID.CODE_0262, "ItemNO[" + common.itemno + "]:Definition of unexpected came.", false)) { return null; }

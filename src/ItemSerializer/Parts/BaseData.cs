@@ -52,7 +52,7 @@ namespace ItemSerializer.Parts
             var parameter = new Parameter.Item.Parts.BaseData();
 
             //>  マスターNOの分析
-            var analyze = Parameter.Item.MasterNO.LongToMasterNO(common.masterno);
+            var analyze = ItemSerializer.MasterNO.LongToMasterNO(common.masterno);
 
             //>  定義外チェック
             if (SystemError.IsCheck(System.Enum.IsDefined(typeof(Definition.Item.KindID), analyze.Kind), SystemErrorCode.UID.CODE_0381, "ItemNO[" + common.itemno + "]:Definition of unexpected came.", false)) { return null; }
@@ -117,7 +117,7 @@ namespace ItemSerializer.Parts
             parameter.Spec = Spec.InitializeParameter();                            //!< パーツへの特殊化した情報
 
             //>  マスターNOの分析
-            var analyze = Parameter.Item.MasterNO.LongToMasterNO(_masterNO);
+            var analyze = ItemSerializer.MasterNO.LongToMasterNO(_masterNO);
 
             //>  定義外チェック
             if (SystemError.IsCheck(System.Enum.IsDefined(typeof(Definition.Item.KindID), analyze.Kind), SystemErrorCode.UID.CODE_0393, "ItemNO[" + _itemNO + "]:Definition of unexpected came.", false)) { return null; }
@@ -141,7 +141,7 @@ namespace ItemSerializer.Parts
             parameter.Index = analyze.Index;                                        //!< アイテムインデックス
             // The item ID is worked out from the analyzed master number and must equal Parts;
             // otherwise the part is rejected.
-            parameter.ItemID = Parameter.Item.Inventory.CalcItemId(analyze);        //!< アイテムID
+            parameter.ItemID = ItemSerializer.Inventory.CalcItemId(analyze);        //!< アイテムID
             parameter.ItemNO = _itemNO;                                             //!< アイテム管理番号
 
             //> 必要ならここでリジェクトする

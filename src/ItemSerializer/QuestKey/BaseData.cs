@@ -1,4 +1,3 @@
-using Gift;
 using Definition;
 using Definition.Item;
 using Talreria.Common.O.Item;
@@ -19,7 +18,7 @@ namespace ItemSerializer.QuestKey
 			var p = new Parameter.Item.QuestKey.BaseData();
 
 			// MasterNO
-			MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
+			Parameter.Item.MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
 
 
 

@@ -2,26 +2,17 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 
-using Talreria.Common.O.Common;
 using Talreria.Common.O.Item;
 using Talreria.Common.O.Response;
 using Definition.Scratch;
-using Contents.Extensions;
-using Contents.Item;
-using Contents.Text.Database;
-using Contents.Scratch;
 using Definition.Item;
 using Parameter.Scrach;
 using Parameter.Item.Stack;
 using Talreria.Common.O;
 using Parameter.Item;
-using Parameter.Item.CharaEdit;
 using Parameter.Item.Chip;
-using Grimm.Actor;
-using Parameter.Item.TALRERIACordial;
 using Parameter.RaidScratch;
 using Parameter;
-using Parameter.Present;
 
 namespace ItemSerializer.RaidScratchSerializer{
 	/// <summary>
@@ -85,7 +76,7 @@ namespace ItemSerializer.RaidScratchSerializer{
 			// On an undefined or unhandled kind, the items converted so far are returned and the
 			// rest of the draw, including the over-stack list, is dropped.
 			List<Parameter.Item.CommonData> gachaList = new List<Parameter.Item.CommonData> ();
-			CommonData _common = null;
+			Parameter.Item.CommonData _common = null;
 
 			List<Talreria.Common.O.Item.CharaItemCommon> items = new List<Talreria.Common.O.Item.CharaItemCommon> ();
 			// Always true in this method, so every helper below writes into the inventory and
@@ -151,7 +142,7 @@ namespace ItemSerializer.RaidScratchSerializer{
 						_common.Kind  = _mno.Kind;
 						_common.Type  = (Definition.Item.TypeID)_mno.Type;
 						_common.Sub   = (Definition.Item.SubID)_mno.Sub;
-						_common.Index = (Definition.Item.IndexID)_mno.Index;
+						_common.Index = _mno.Index;
 						_common.Name 		= items[j].name;
 						_common.Rarity  = items[j].rarity;
 					}
@@ -353,7 +344,7 @@ namespace ItemSerializer.RaidScratchSerializer{
 			Parameter.Item.Chip.BaseData _result = null;
 
 			// チップ型に変換
-			Parameter.Item.MasterNO mno = Parameter.Item.MasterNO.LongToMasterNO(response.masterno);
+			Parameter.Item.MasterNO mno = ItemSerializer.MasterNO.LongToMasterNO(response.masterno);
 
 			/// Kindチェック
 			if(SystemError.IsCheck(System.Enum.IsDefined(typeof(KindID), mno.Kind), SystemErrorCode.UID.CODE_0486, "Kind:Definition of unexpected came.")) {

@@ -7,26 +7,17 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 
-using Talreria.Common.O.Common;
 using Talreria.Common.O.Item;
 using Talreria.Common.O.Response;
 using Definition.Scratch;
-using Contents.Extensions;
-using Contents.Item;
-using Contents.Text.Database;
-using Contents.Scratch;
 using Definition.Item;
 using Parameter.Scrach;
 using Parameter.Item.Stack;
 using Talreria.Common.O;
 using System.Linq;
 using Parameter.Item;
-using Parameter.Item.CharaEdit;
 using Parameter.Item.Chip;
-using Grimm.Actor;
-using Parameter.Item.TALRERIACordial;
 using Parameter;
-using Parameter.Present;
 
 namespace ItemSerializer.ScratchSerializer{
 	/// <summary>
@@ -214,7 +205,7 @@ namespace ItemSerializer.ScratchSerializer{
 				data.linkGachaNo = response[i].linkGachaNo;
 				// bannerList gets exactly one entry per category kept, in the same order as
 				// returnScratchlist.
-				Parameter.Bunner _bunner = new Bunner(){imageUrl = response[i].bannerUrl ,toUrl = response[i].lineUpUrl};
+				Parameter.Bunner _bunner = new Parameter.Bunner(){imageUrl = response[i].bannerUrl ,toUrl = response[i].lineUpUrl};
 				returnScratchlist.Add (data);
 				bannerList.Add(_bunner);
 			}
@@ -231,7 +222,7 @@ namespace ItemSerializer.ScratchSerializer{
 		 */
 		public static List<Parameter.Item.CommonData> DoGachaSerializer(DoGachaResponse response, ref Parameter.Item.Inventory _inventory, List<long> newItemList){
 			List<Parameter.Item.CommonData> gachaList = new List<Parameter.Item.CommonData> ();
-			CommonData _common = null;
+			Parameter.Item.CommonData _common = null;
 
 			List<Talreria.Common.O.Item.CharaItemCommon> items = new List<Talreria.Common.O.Item.CharaItemCommon> ();
 			bool inventorySetFlg = true;
@@ -248,9 +239,10 @@ namespace ItemSerializer.ScratchSerializer{
 					return gachaList;
 				}
 
+				_common = null;
 				switch (_mno.Kind) {
-				// Weapon, Addon and Disc leave _common unchanged, so the previous item's data is
-				// added again, or the "data is none" report fires if this is the first item.
+				// Weapon, Addon and Disc leave _common null, so the "data is none" report fires
+				// and they are left out of the result.
 				case Definition.Item.KindID.Weapon:
 					break;
 				case Definition.Item.KindID.Costume:
@@ -283,8 +275,8 @@ namespace ItemSerializer.ScratchSerializer{
 
 				}
 
-				// _common is not reset between items, so a null result here only occurs when the
-				// helper itself returned null.
+				// _common is reset for each item, so a null here comes from those kinds or from a
+				// helper that returned null.
 				if (_common == null) {
 					SystemError.IsCheck (false, SystemErrorCode.UID.CODE_0490, "data is none[" + items [j].name + "]", true);
 				} else {

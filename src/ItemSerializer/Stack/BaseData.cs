@@ -108,7 +108,7 @@ namespace ItemSerializer.Stack
 			var p = new Parameter.Item.Stack.BaseData();
 
 			// MasterNO
-			MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
+			Parameter.Item.MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
 
 
 
@@ -298,7 +298,7 @@ namespace ItemSerializer.Stack
 		{
 			var p = new Parameter.Item.Stack.BaseData();
 
-			MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
+			Parameter.Item.MasterNO masterNO = MasterNO.LongToMasterNO(common.masterno);
 
 			// バリデートチェック
 			// マスタの整合性
@@ -425,7 +425,7 @@ namespace ItemSerializer.Stack
 
 
 			// これからの用法
-			p.ItemID = Gift.Inventory.CalcItemId(masterNO);
+			p.ItemID = ItemSerializer.Inventory.CalcItemId(masterNO);
 			// GAMEINDEX
 			p.ItemNO = common.itemno;
 			// アイテム名

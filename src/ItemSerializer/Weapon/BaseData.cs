@@ -56,7 +56,7 @@ namespace ItemSerializer.Weapon
 			Parameter.Item.Weapon.BaseData weapon = new Parameter.Item.Weapon.BaseData();
 
 			//---------- 共通パラメーター取得 ----------//
-			Parameter.Item.MasterNO masterNO = Parameter.Item.MasterNO.LongToMasterNO(common.masterno);
+			Parameter.Item.MasterNO masterNO = ItemSerializer.MasterNO.LongToMasterNO(common.masterno);
 			
 			//---------- MasterNO妥当性チェック ----------//
 			if (SystemError.IsCheck(System.Enum.IsDefined(typeof(Definition.Item.KindID), masterNO.Kind),
@@ -125,7 +125,7 @@ namespace ItemSerializer.Weapon
 			}
 
 			//---------- 共通パラメーター適用 ----------//
-			weapon = (Parameter.Item.Weapon.BaseData)(Parameter.Item.CommonData.SetupCommonParameter(common));
+			weapon = (Parameter.Item.Weapon.BaseData)(ItemSerializer.CommonData.SetupCommonParameter(common));
 			
 			if (weapon == null)
 			{
@@ -167,29 +167,29 @@ namespace ItemSerializer.Weapon
 			}
 
 			// The icon group is IconID divided by 10000. For example, 1010001 / 10000 = 101, which
-			// is then cast to WeaponIconIDCheckSum. This path accepts Weapon00 through Weapon17.
+			// is then cast to WeaponIconIDCheckSum. This path accepts WeaponSword through WeaponTact.
 			Definition.Item.WeaponIconIDCheckSum iconCheck = (Definition.Item.WeaponIconIDCheckSum)(weapon.IconID / 10000L);
 			{
 				switch(iconCheck)
 				{
-					case Definition.Item.WeaponIconIDCheckSum.Weapon00:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon01:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon02:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon03:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon04:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon05:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon06:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon07:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon08:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon09:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon10:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon11:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon12:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon13:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon14:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon15:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon16:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon17:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponSword:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponWiredLance:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponPartizan:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponTwinDagger:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponDoubleSaber:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponKnuckle:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponGunSlash:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponAssaultRifle:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponLauncher:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponTwinMachineGun:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponRod:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponTalis:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponWand:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponKatana:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponBulletBow:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponJetBoots:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponDualBlade:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponTact:
 						break;
 					default:
 						// When IsCheck does not signal a stop, an unknown icon group is only
@@ -275,7 +275,7 @@ namespace ItemSerializer.Weapon
 			Parameter.Item.Weapon.BaseData weapon = new Parameter.Item.Weapon.BaseData();
 
 			//---------- 共通パラメーター取得 ----------//
-			Parameter.Item.MasterNO masterNO = Parameter.Item.MasterNO.LongToMasterNO(common.masterno);
+			Parameter.Item.MasterNO masterNO = ItemSerializer.MasterNO.LongToMasterNO(common.masterno);
 			
 			//---------- MasterNO妥当性チェック ----------//
 			if (SystemError.IsCheck(System.Enum.IsDefined(typeof(Definition.Item.KindID), masterNO.Kind),
@@ -387,7 +387,7 @@ namespace ItemSerializer.Weapon
 				return weapon;
 			}
 			
-			weapon.ItemID = Parameter.Item.Inventory.CalcItemId(masterNO);
+			weapon.ItemID = ItemSerializer.Inventory.CalcItemId(masterNO);
 			weapon.ItemNO = common.itemno;
 			weapon.Name = finalName;
 			weapon.Rarity = common.rarity;
@@ -415,29 +415,29 @@ namespace ItemSerializer.Weapon
 				return null;
 			}
 
-			// This path accepts only Weapon00 through Weapon16. Weapon17 falls to the default
+			// This path accepts only WeaponSword through WeaponDualBlade. WeaponTact falls to the default
 			// branch and is reported here.
 			Definition.Item.WeaponIconIDCheckSum iconCheck = (Definition.Item.WeaponIconIDCheckSum)(weapon.IconID / 10000L);
 			{
 				switch(iconCheck)
 				{
-					case Definition.Item.WeaponIconIDCheckSum.Weapon00:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon01:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon02:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon03:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon04:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon05:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon06:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon07:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon08:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon09:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon10:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon11:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon12:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon13:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon14:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon15:
-					case Definition.Item.WeaponIconIDCheckSum.Weapon16:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponSword:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponWiredLance:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponPartizan:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponTwinDagger:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponDoubleSaber:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponKnuckle:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponGunSlash:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponAssaultRifle:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponLauncher:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponTwinMachineGun:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponRod:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponTalis:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponWand:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponKatana:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponBulletBow:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponJetBoots:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponDualBlade:
 						break;
 					default:
 						if (SystemError.IsCheck(

@@ -54,7 +54,7 @@ namespace ItemSerializer.WeaponCamouflage
 			global::Parameter.Item.WeaponCamouflage.BaseData parameter = new global::Parameter.Item.WeaponCamouflage.BaseData();
 
 			// マスタNOの設定.
-			global::Parameter.Item.MasterNO masterNO = global::MasterNO.LongToMasterNO(common.masterno);
+			global::Parameter.Item.MasterNO masterNO = global::ItemSerializer.MasterNO.LongToMasterNO(common.masterno);
 
 			// カテゴリが期待外のものならnull返して調査.
 			if(SystemError.IsCheck(
@@ -236,7 +236,7 @@ namespace ItemSerializer.WeaponCamouflage
 			}
 
 			// 装備情報の取得.
-			parameter.EquipInformation = global::ItemSerializer.WeaponCamouflage.EquipInformation.SetupParameter(common);
+			parameter.EquipInformation = global::ItemSerializer.EquipInformation.SetupParameter(common);
 			if(SystemError.IsCheck(
 				(parameter.EquipInformation != null),
 				global::SystemErrorCode.UID.CODE_0460,
@@ -269,7 +269,7 @@ namespace ItemSerializer.WeaponCamouflage
 			global::Parameter.Item.WeaponCamouflage.BaseData parameter = new global::Parameter.Item.WeaponCamouflage.BaseData();
 
 			// マスタNOの設定.
-			global::Parameter.Item.MasterNO masterNO = global::MasterNO.LongToMasterNO(common.masterno);
+			global::Parameter.Item.MasterNO masterNO = global::ItemSerializer.MasterNO.LongToMasterNO(common.masterno);
 
 			// カテゴリが期待外のものならnull返して調査.
 			if(SystemError.IsCheck(
@@ -473,7 +473,7 @@ namespace ItemSerializer.WeaponCamouflage
 			}
 
 			// 装備情報の取得.
-			parameter.EquipInformation = global::ItemSerializer.WeaponCamouflage.EquipInformation.SetupParameter(common);
+			parameter.EquipInformation = global::ItemSerializer.EquipInformation.SetupParameter(common);
 			if(SystemError.IsCheck(
 				(parameter.EquipInformation != null),
 				global::SystemErrorCode.UID.CODE_0471,

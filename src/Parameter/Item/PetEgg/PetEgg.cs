@@ -33,10 +33,10 @@ namespace Parameter.Item.PetEgg
     public int AddTechnic = 0;
     public int AddSkill = 0;
     /// <summary>
-    /// This defaults to MagicAttribute.Non, the same as the Spec attribute, until a value is rolled
+    /// This defaults to MagicAttribute.None, the same as the Spec attribute, until a value is rolled
     /// or copied in.
     /// </summary>
-    public MagicAttribute Attribute = MagicAttribute.Non;
+    public MagicAttribute Attribute = MagicAttribute.None;
     public int AttributeValue = 0;
     public int PotentialID = 0;
     public int Exp = 0;
@@ -61,7 +61,7 @@ namespace Parameter.Item.PetEgg
     public int TechnicMax = 0;
     public int SkillMin = 0;
     public int SkillMax = 0;
-    public MagicAttribute Attribute = MagicAttribute.Non;
+    public MagicAttribute Attribute = MagicAttribute.None;
     /// <summary>
     /// The lock flags sit beside the fixed attribute and value, which they presumably pin in place.
     /// </summary>
