@@ -12,7 +12,7 @@ namespace Game.Tests
 	public class RegulationTests
 	{
 		// The table's type number is its place in the registry, found through Identify itself.
-		private static Table Reg<T>(RegulationID id, T format)
+		internal static Table Reg<T>(RegulationID id, T format)
 		{
 			int type = Enumerable.Range(0, 1000).First(i => Contents.General.Identify.GetType(ContentsID.Regulation, i) == typeof(T));
 			return Table((int)id, type, format);
