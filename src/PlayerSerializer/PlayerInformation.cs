@@ -668,16 +668,16 @@ namespace PlayerSerializer
 					// still added, with its other fields copied.
 					switch(elms.buffId)
 					{
-					case PlayerBuffID.PowerUP:
+					case (int)Definition.BuffID.PowerUP:
 						p.buffId = Definition.BuffID.PowerUP;
 						break;
-					case PlayerBuffID.DefenseUP:
+					case (int)Definition.BuffID.DefenseUP:
 						p.buffId = Definition.BuffID.DefenseUP;
 						break;
-					case PlayerBuffID.CPRecoveryUP:
+					case (int)Definition.BuffID.CPRecoveryUP:
 						p.buffId = Definition.BuffID.CPRecoveryUP;
 						break;
-					case PlayerBuffID.FriendPowerUP:
+					case (int)Definition.BuffID.FriendPowerUP:
 						p.buffId = Definition.BuffID.FriendPowerUP;
 						break;
 					default:

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using Talreria.Common.O.Response;
 using Parameter.Quest;
-using Save.Local.Arks;
 using Definition;
 
 namespace QuestSerializer
@@ -340,7 +339,7 @@ namespace QuestSerializer
                                     item.itemCommon = null;
                                     if (bonusItem.itemCommon != null)
                                     {
-                                        item.itemCommon = QuestSerializer.ItemSerializer.CommonData.CommonDataConverter(bonusItem.itemCommon, true);
+                                        item.itemCommon = ItemSerializer.CommonData.CommonDataConverter(bonusItem.itemCommon, true);
                                     }
                                     area.BonusItems.Add(item);
                                 }
@@ -566,7 +565,7 @@ namespace QuestSerializer
                                     summary.PickupItemCommon = null;
                                     if (quest.pickUpItemCommon != null)
                                     {
-                                        summary.PickupItemCommon = QuestSerializer.ItemSerializer.CommonData.CommonDataConverter(quest.pickUpItemCommon, true);
+                                        summary.PickupItemCommon = ItemSerializer.CommonData.CommonDataConverter(quest.pickUpItemCommon, true);
                                     }
                                     // v.20.5/v.21.5
                                     summary.isStoryEventOnly = quest.isStoryEventOnly;
@@ -585,7 +584,7 @@ namespace QuestSerializer
                                     }
                                     else
                                     {
-                                        summary.receiveState = quest.startEpochTime == 0 ? QuestReceiveState.Not : QuestReceiveState.NotInSchedule;
+                                        summary.receiveState = quest.startEpochTime == 0 ? QuestReceiveState.NoRelease : QuestReceiveState.OutOfTime;
                                     }
 
                                     if (!quest_finded)
@@ -798,7 +797,7 @@ namespace QuestSerializer
                                 item.itemCommon = null;
                                 if (bonusItem.itemCommon != null)
                                 {
-                                    item.itemCommon = QuestSerializer.ItemSerializer.CommonData.CommonDataConverter(bonusItem.itemCommon, true);
+                                    item.itemCommon = ItemSerializer.CommonData.CommonDataConverter(bonusItem.itemCommon, true);
                                 }
                                 area.BonusItems.Add(item);
                             }
@@ -938,7 +937,7 @@ namespace QuestSerializer
                                     summary.PickupItemCommon = null;
                                     if(quest.pickUpItemCommon != null)
                                     {
-                                        summary.PickupItemCommon = QuestSerializer.ItemSerializer.CommonData.CommonDataConverter(quest.pickUpItemCommon, true);
+                                        summary.PickupItemCommon = ItemSerializer.CommonData.CommonDataConverter(quest.pickUpItemCommon, true);
                                     }
                                     // A non-null list from the server is stored by reference, not
                                     // copied. Null becomes an empty list.

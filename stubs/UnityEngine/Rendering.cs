@@ -1,4 +1,4 @@
-// Stand-in for the game engine's mesh, renderer, material and texture objects: not a renderer,
+// Stand-in for the game engine's mesh, text mesh, renderer, material and texture objects: not a renderer,
 // only the values src reads and writes.
 namespace UnityEngine
 {
@@ -25,6 +25,10 @@ namespace UnityEngine
 	}
 
 	public class MeshRenderer : Renderer
+	{
+	}
+
+	public class TextMesh : Component
 	{
 	}
 }

@@ -5,6 +5,7 @@ using Parameter.Chip;
 using Parameter.Item;
 using SaveData;
 using Xunit;
+using UserData = SaveData.UserData;
 
 namespace Game.Tests
 {

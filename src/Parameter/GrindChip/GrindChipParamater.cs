@@ -20,7 +20,7 @@ namespace Parameter.GrindChip
 		/// チップ選択＞パレット画面から来た場合のパレットNo
 		/// </summary>
 		public int materialPaletteNo = 0;
-		public ExpPrizeType expPrizeType = ExpPrizeType.NotShowDialog;
+		public ExpPrizeType expPrizeType = ExpPrizeType.None;
 		public FromTutorialScene returnFromTutorialScene;
 
 

@@ -6,6 +6,7 @@ namespace Parameter.ReleaseChip
     /// </summary>
     public enum FromChipDetail
     {
+        None = -1,
         Main = 0,
         Info = 1
     }

@@ -54,7 +54,7 @@ namespace Parameter.TowerQuest
     public class Information
     {
         public BlockSummary Summary { get; set; }
-        public BonusPanelTypeID FriendBonusPanelTypeID { get; set; }
+        public Definition.BonusPanelTypeID FriendBonusPanelTypeID { get; set; }
         public List<string> BonusFriendsName { get; set; }
         public List<Floor> FloorList { get; set; }
     }
@@ -69,15 +69,15 @@ namespace Parameter.TowerQuest
         public List<EnemyPartySummary> EnemyPartySummaryList { get; set; }
         public List<EnemyParty> EncountEnemyPartyList { get; set; }
         public List<Panel> PanelList { get; set; }
-        public PanelID FriendBonusPanelID { get; set; }
+        public Definition.PanelID FriendBonusPanelID { get; set; }
     }
 
     [Serializable]
     public class Panel
     {
-        public PanelID PanelID { get; set; }
-        public PanelEventTypeID PanelEventTypeID { get; set; }
-        public BonusPanelTypeID BonusPanelTypeID { get; set; }
+        public Definition.PanelID PanelID { get; set; }
+        public Definition.PanelEventTypeID PanelEventTypeID { get; set; }
+        public Definition.BonusPanelTypeID BonusPanelTypeID { get; set; }
         public int EncountEnemyPartyID { get; set; }
         public bool IsFriendBonusPanel { get; set; }
         public bool IsAlreadyOpenedPanel { get; set; }
