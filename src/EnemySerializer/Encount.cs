@@ -177,7 +177,7 @@ namespace EnemySerializer
 		}
 
 		/// <summary>
-		/// The last four digits are the enemy ID. 9123456 gives 456. IDs longer than seven digits
+		/// The last four digits are the enemy ID. 9123456 gives 3456. IDs longer than seven digits
 		/// are not padded, so every position shifts: 12345678 gives 45678.
 		/// </summary>
 		public static uint ServerEnemyIDToEnemyID(uint serverEnemyID)

@@ -98,7 +98,7 @@ namespace QuestSerializer {
       //
       information.BossIncident = new Parameter.Quest.BossIncident();
       // Only Generated counts as generated here, while the enemy copy below runs for every state
-      // except Ungenerated. A third state would fill the enemy slots without inserting a boss row.
+      // except None. A third state would fill the enemy slots without inserting a boss row.
       information.BossIncident.IsGenerate = quest.bossIncidentGen.Equals(Talreria.Common.O.Quest.IncidentGen.Generated) ? true : false;
       information.BossIncident.GenerateRow = quest.bossIncidentRow;
       information.BossIncident.EnemyID1Server = 0;
@@ -111,7 +111,7 @@ namespace QuestSerializer {
       information.BossIncident.EnemyNum3 = 0;
       information.BossIncident.EnemyNum4 = 0;
       information.BossIncident.EnemyNum5 = 0;
-      // Enemy slots stay at zero unless the server reports something other than Ungenerated.
+      // Enemy slots stay at zero unless the server reports something other than None.
       if (!quest.bossIncidentGen.Equals(Talreria.Common.O.Quest.IncidentGen.None)) {
         int index = 0;
         // Only the first five enemies are kept, one per numbered slot. Any further entries are
