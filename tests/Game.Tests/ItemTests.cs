@@ -20,7 +20,7 @@ namespace Game.Tests
 	public class ItemTests
 	{
 		// Master number: kind in bits 0-15, type 16-31, sub 32-47, index 48-63.
-		private static long M(int kind, int type, int index)
+		internal static long M(int kind, int type, int index)
 		{
 			return kind | (long)type << 16 | (long)index << 48;
 		}
@@ -51,7 +51,7 @@ namespace Game.Tests
 
 		// Sword "Saber" (index 30): locked, thunder (stored 3) 40, grind 5, booster 5 in slot 1, slot 2
 		// empty, abnormal 7 in slot 3, owned; potential 12.
-		private static CharaItemCommon Weapon(long itemNo, int type = 1, int index = 30, string icon = "1010001", int attribute = 3)
+		internal static CharaItemCommon Weapon(long itemNo, int type = 1, int index = 30, string icon = "1010001", int attribute = 3)
 		{
 			long param0 = Bits((1, 1), (attribute, 4), (40, 7), (5, 7), (0, 8), (Slot(1, 5), 12), (0, 12), (Slot(2, 7), 12), (1, 1));
 			CharaItemCommon weapon = Item(itemNo, M(1, type, index), icon, new WeaponExParams { minstrike = 100, maxstrike = 200 }, param0);
@@ -67,7 +67,7 @@ namespace Game.Tests
 
 		// Sword chip "Hero" (index 10) with ability 300: level 3, exp 1234, ability level 4, event flag,
 		// friendship 2; param3: stage 1, release exp 100 of 500, count 1.
-		private static CharaItemCommon Chip(long itemNo)
+		internal static CharaItemCommon Chip(long itemNo)
 		{
 			var ex = new ChipExParams { abilityid = 300, element = 3, elementbase = 10, hpbase = 20, cpbase = 1, elementgrowth = 0.5f, hpgrowth = 1.5f, tpgrowth = 1f, paramuptable = 2 };
 			CharaItemCommon chip = Item(itemNo, M(51, 1, 10), "5101", ex, Bits((0, 1), (3, 8), (1234, 32), (4, 8), (0, 1), (1, 1), (2, 4)));
@@ -95,8 +95,9 @@ namespace Game.Tests
 			return new Rules.Chip_GrowthParameter.Information { LV = level, Attributes = new[] { 0, attribute }, HPs = new[] { 0, 1 }, CPs = new[] { 0, 2 } };
 		}
 
-		// Starts the program, then deploys the Text and Regulation contents every item job reads.
-		private static void Deploy()
+		// Starts the program, then deploys the Text and Regulation contents every item job reads,
+		// with any further Regulation tables a caller needs.
+		internal static void Deploy(params Table[] moreRules)
 		{
 			GameHost.Start();
 			var ui = new Contents.Text.UI.Format { Information = new[] { "pso2_item_dummy", "scratch_dialog_name_fun" }.Select(k => new Contents.Text.UI.Information { Assign = new TypeString { Param = k }, Text = k.ToUpper() }).ToArray() };
@@ -113,7 +114,7 @@ namespace Game.Tests
 			Contents.Text.Database.Deploy();
 
 			var ability = new Rules.Chip_AbilityParameter.Information { ID = 300, AbilityID = 30, MaxLV = 5, Type = 1, LimitWeapons = new bool[22], BonusClasses = new bool[14], CostCP = 10, CostProb = 50f };
-			Rules.Database.CreateGeneralFromMemory(Content("1_0",
+			Rules.Database.CreateGeneralFromMemory(Content("1_0", new[] {
 				Reg(Rules.RegulationID.GRIND_MAGNIFICATION, new Rules.Grind_Magnification.Format { Information = new[] {
 					new Rules.Grind_Magnification.Information { Assign = "weapon_04", Val = new[] { 10, 10, 10, 10, 10, 10 } },
 					new Rules.Grind_Magnification.Information { Assign = "addon_04", Val = new[] { 4, 4, 4 } } } }),
@@ -121,7 +122,7 @@ namespace Game.Tests
 				Reg(Rules.RegulationID.ELEMENT_ABNORMAL, new Rules.Element_Abnormal.Format { Information = new[] { new Rules.Element_Abnormal.Information { ID = 7, Level = 2, ElType = 1 } } }),
 				Reg(Rules.RegulationID.CHIP_ABILITY_PARAMETER, new Rules.Chip_AbilityParameter.Format { Information = new[] { ability } }),
 				Reg(Rules.RegulationID.CHIP_ABILITY_LEVEL_BONUS_PARAMETER, new Rules.Chip_AbilityLevelBonusParameter.Format { Information = new Rules.Chip_AbilityLevelBonusParameter.Information { CostCPBonus = -2, CostProbabilityBonus = 5f } }),
-				Reg(Rules.RegulationID.CHIP_GROWTH_PARAMETER, new Rules.Chip_GrowthParameter.Format { Information = new[] { Growth(1, 3), Growth(2, 4), Growth(3, 5) } })));
+				Reg(Rules.RegulationID.CHIP_GROWTH_PARAMETER, new Rules.Chip_GrowthParameter.Format { Information = new[] { Growth(1, 3), Growth(2, 4), Growth(3, 5) } }) }.Concat(moreRules).ToArray()));
 			Rules.Database.Deploy();
 		}
 
