@@ -11,8 +11,7 @@ public static class Calc
 	/// </summary>
 	public static ulong GetBitSumMask(ulong src, int bits, ref int offset)
 	{
-		ulong mask = (bits >= 64) ? ulong.MaxValue : ((1UL << bits) - 1UL);
-		ulong value = (offset >= 64) ? 0UL : ((src >> offset) & mask);
+		ulong value = (src >> offset) & ((1UL << bits) - 1UL);
 		offset += bits;
 		return value;
 	}

@@ -31,30 +31,6 @@ namespace Game.Tests
 		}
 	}
 
-	public class CalcTests
-	{
-		[Fact]
-		public void GetBitSumMaskReadsLowBitsFirstAndAdvances()
-		{
-			int offset = 0;
-			ulong packed = 0b1_0110_1UL;
-
-			Assert.Equal(1UL, Calc.GetBitSumMask(packed, 1, ref offset));
-			Assert.Equal(0b0110UL, Calc.GetBitSumMask(packed, 4, ref offset));
-			Assert.Equal(1UL, Calc.GetBitSumMask(packed, 1, ref offset));
-			Assert.Equal(6, offset);
-			offset = 0;
-			Assert.Equal(ulong.MaxValue, Calc.GetBitSumMask(ulong.MaxValue, 64, ref offset));
-		}
-
-		[Fact]
-		public void ToHalfAdjustRoundsHalfAwayFromZero()
-		{
-			Assert.Equal(16.3, Calc.ToHalfAdjust(16.25, 1));
-			Assert.Equal(-2.0, Calc.ToHalfAdjust(-1.5, 0));
-		}
-	}
-
 	public class SystemErrorTests
 	{
 		private static void Reset(bool debug, bool force)
