@@ -102,9 +102,9 @@ public static class PlayerBaseInformation
 			Y = _charaInfo.color_sub2.y,
 			Z = _charaInfo.color_sub2.z
 		};
-		// Treated as a cast colour scheme when the server says Cast outright, or says Unknown and
+		// Treated as a cast colour scheme when the server says Cast outright, or says None and
 		// the race is Cast. A non-cast race with an explicit Cast scheme still counts, and so does
-		// a cast with Unknown.
+		// a cast with None.
 		bool num = (_charaInfo.color_change_type == Talreria.Common.O.Character.ColorChangeType.None && _charaInfo.racetype == Talreria.Common.O.Character.RaceType.Cast) || _charaInfo.color_change_type == Talreria.Common.O.Character.ColorChangeType.Cast;
 		// Male casts keep their SubColor2.Z whatever colour-change type arrives, so the two flags
 		// are checked separately rather than folded into one.

@@ -16,13 +16,8 @@ namespace UnityEngine
 
 		private bool active = true;
 
-		public GameObject() : this("GameObject")
-		{
-		}
-
 		public GameObject(string name)
 		{
-			this.name = name;
 			transform = Attach(new Transform());
 		}
 
@@ -124,16 +119,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 
-		public Transform transform
-		{
-			get { return gameObject.transform; }
-		}
-
-		public T GetComponent<T>() where T : Component
-		{
-			return gameObject.GetComponent<T>();
-		}
-
 		internal override void OnDestroyed()
 		{
 			if (!ReferenceEquals(gameObject, null))
@@ -154,11 +139,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Behaviour : Component
-	{
-	}
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 	}
 }

@@ -12,8 +12,6 @@ namespace UnityEngine
 
 		private bool destroyed;
 
-		public string name { get; set; }
-
 		public Object()
 		{
 			created.Add(this);
@@ -29,11 +27,6 @@ namespace UnityEngine
 				}
 			}
 			return null;
-		}
-
-		public static T FindObjectOfType<T>() where T : Object
-		{
-			return (T)FindObjectOfType(typeof(T));
 		}
 
 		public static void Destroy(Object obj)
@@ -70,11 +63,6 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b)
 		{
 			return !(a == b);
-		}
-
-		public static implicit operator bool(Object obj)
-		{
-			return !IsNull(obj);
 		}
 
 		public override bool Equals(object other)

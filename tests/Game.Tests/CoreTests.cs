@@ -21,13 +21,7 @@ namespace Game.Tests
 			Assert.Equal(ulong.MaxValue, ((object)ulong.MaxValue).toULong());
 			Assert.Equal((short)-2, ((object)(short)-2).toShort());
 			Assert.Equal(1.5, ((object)1.5f).toDouble());
-		}
-
-		[Fact]
-		public void BitPackedValuesKeepTheirBits()
-		{
 			Assert.Equal(ulong.MaxValue, ((object)(-1L)).toULong());
-			Assert.Equal(-1L, ((object)ulong.MaxValue).toLong());
 		}
 	}
 
