@@ -6,14 +6,10 @@ namespace Contents
 	public static class Calc
 	{
 		/// <summary>
-		/// The share of ct in max, kept within 0..1; a max of zero or less counts as finished.
+		/// The share of ct in max, kept within 0..1.
 		/// </summary>
 		public static float RatioLimit(float ct, float max)
 		{
-			if (max <= 0.0f)
-			{
-				return 1.0f;
-			}
 			float ratio = ct / max;
 			return (ratio < 0.0f) ? 0.0f : ((ratio > 1.0f) ? 1.0f : ratio);
 		}

@@ -12,9 +12,6 @@ namespace SaveData
 		[ProtoMember(1)]
 		public string version;
 
-		/// <summary>
-		/// The cached content bytes.
-		/// </summary>
 		[ProtoMember(2)]
 		public byte[] contents;
 	}

@@ -59,7 +59,7 @@ namespace Game.Tests
 			return weapon;
 		}
 
-		// Monomate: count in bits 0-15, lock in bit 16; carries 10.
+		// Restorative: count in bits 0-15, lock in bit 16; carries 10.
 		private static CharaItemCommon Stack(long itemNo, int count)
 		{
 			return Item(itemNo, M(3, 1, 1), "3000001", new StackHealExParams { carryable = 10 }, count);
@@ -103,7 +103,7 @@ namespace Game.Tests
 			var ui = new Contents.Text.UI.Format { Information = new[] { "pso2_item_dummy", "scratch_dialog_name_fun" }.Select(k => new Contents.Text.UI.Information { Assign = new TypeString { Param = k }, Text = k.ToUpper() }).ToArray() };
 			Contents.Text.Database.CreateGeneralFromMemory(Content("1_0", Table((int)TextID.UI, 0, ui),
 				Table((int)TextID.WE_SWORD, 1, Items(1, 1, 30, "Saber")), Table((int)TextID.WE_TACT, 1, Items(1, 18, 30, "Baton")),
-				Table((int)TextID.AD_SWORD, 1, Items(5, 1, 2, "Unit")), Table((int)TextID.STACK_WE_SWORD, 1, Items(3, 1, 1, "Monomate")),
+				Table((int)TextID.AD_SWORD, 1, Items(5, 1, 2, "Unit")), Table((int)TextID.STACK_WE_SWORD, 1, Items(3, 1, 1, "Restorative")),
 				Table((int)TextID.SP_WEAPON, 2, Explains(new TypeString { Param = "SP_WEAPON" }, "Grind sheet")),
 				Table((int)TextID.REGULATION_EXPLAINTEXT_ELEMENT_BOOSTER, 2, Explains(new TypeInt { Param = 5 }, "Power I")),
 				Table((int)TextID.ELEMENT_ABNORMAL, 2, Explains(new TypeInt { Param = 7 }, "Burn II")),
@@ -321,7 +321,7 @@ namespace Game.Tests
 
 			// The weapon gives no entry of its own, and the stack before it is not added twice.
 			Assert.Equal(new long[] { 20, 22 }, items.Select(i => i.ItemNO));
-			Assert.Equal(new[] { "Monomate", "Monomate" }, items.Select(i => i.Name));
+			Assert.Equal(new[] { "Restorative", "Restorative" }, items.Select(i => i.Name));
 			Assert.Equal(new long[] { 20 }, inventory.Item.Keys);
 			Assert.Equal(new long[] { 20 }, newItems);
 		}

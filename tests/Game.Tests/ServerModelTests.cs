@@ -15,7 +15,7 @@ namespace Game.Tests
 		{
 			var map = new Dictionary<string, object>
 			{
-				{ "a", 9001L }, { "b", 0x0003000200010005L }, { "c", (byte)1 }, { "d", "Monomate" }, { "e", (byte)2 },
+				{ "a", 9001L }, { "b", 0x0003000200010005L }, { "c", (byte)1 }, { "d", "Restorative" }, { "e", (byte)2 },
 				{ "f", 12 }, { "g", "icon_301" }, { "h", 50L }, { "i", (byte)1 }, { "j", (byte)0 }, { "k", (byte)1 },
 				{ "l", (byte)0 }, { "m", (byte)0 }, { "n", (byte)0 }, { "o", (byte)0 }, { "p", (byte)0 }, { "q", (byte)3 },
 				{ "r", -1L }, { "s", 2L }, { "t", 3L }, { "u", 4L }, { "v", 5L }, { "w", (byte)6 }, { "x", 70 },

@@ -29,7 +29,7 @@ namespace Game.Tests
 		[Fact]
 		public void DoGachaReplyIsReadWithItsHeaderAndItems()
 		{
-			var item = new CharaItemCommon { itemno = 77, masterno = 0x0003000200010005L, name = "Monomate" };
+			var item = new CharaItemCommon { itemno = 77, masterno = 0x0003000200010005L, name = "Restorative" };
 			var pack = new Dictionary<string, object>
 			{
 				{ "head", Head("tk1") }, { "a", (byte)3 }, { "b", new object[] { item.ToObject() } }, { "q", true },
@@ -41,7 +41,7 @@ namespace Game.Tests
 			Assert.Equal("tk1", reply.Header.Token);
 			Assert.Equal(OxySyncMode.InPossibleToSync, reply.Header.oxySyncMode_);
 			Assert.Equal(3, reply.gachaBonus);
-			Assert.Equal("Monomate", Assert.Single(reply.gachaItemList).name);
+			Assert.Equal("Restorative", Assert.Single(reply.gachaItemList).name);
 			Assert.True(reply.IsInitGacha);
 			Assert.Null(reply.gachaItemOverStackList);
 		}

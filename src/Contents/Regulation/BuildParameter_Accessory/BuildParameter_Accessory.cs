@@ -21,15 +21,13 @@ namespace Contents.Regulation.BuildParameter_Accessory
 	/// アクセサリーの組み立てパラメータ
 	/// </summary>
 	[ProtoContract]
-	public class Format : Base.Format
-	{
+	public class Format : Base.Format {
 		[ProtoMember(1)]
 		public Information[] Information;
 	}
 
 	[ProtoContract]
-	public class Information
-	{
+	public class Information {
 		[ProtoMember(1)]
 		public int AssignID;
 
@@ -46,13 +44,11 @@ namespace Contents.Regulation.BuildParameter_Accessory
 	/// </summary>
 	[ProtoContract]
 	[ProtoInclude(1, typeof(BillboardInformation))]
-	public class TypeBase
-	{
+	public class TypeBase {
 	}
 
 	[ProtoContract]
-	public class BillboardInformation : TypeBase
-	{
+	public class BillboardInformation : TypeBase {
 		[ProtoMember(1)]
 		public float PositionX;
 

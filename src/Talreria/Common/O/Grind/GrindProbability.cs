@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Talreria.Common.O.Grind
 {
     /// <summary>
-    /// 研磨の成功・破損確率
+    /// 研磨の確率
     /// </summary>
     public class GrindProbability
     {
