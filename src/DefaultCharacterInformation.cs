@@ -400,6 +400,22 @@ public partial class DefaultCharacterInformation
 
 
     /// <summary>
+    /// The face and paint pairs that male Newman and Cast and female Newman and Dewman share.
+    /// </summary>
+    private static readonly ColumnRuleFace.FaceAssign[] faceAssignStandard =
+    {
+        new ColumnRuleFace.FaceAssign( 0, 0 ), new ColumnRuleFace.FaceAssign( 0, 1 ),
+        new ColumnRuleFace.FaceAssign( 2, 0 ), new ColumnRuleFace.FaceAssign( 2, 1 ),
+        new ColumnRuleFace.FaceAssign( 3, 0 ), new ColumnRuleFace.FaceAssign( 3, 1 ),
+        new ColumnRuleFace.FaceAssign( 4, 0 ), new ColumnRuleFace.FaceAssign( 4, 1 ),
+        new ColumnRuleFace.FaceAssign( 5, 0 ), new ColumnRuleFace.FaceAssign( 5, 1 ),
+        new ColumnRuleFace.FaceAssign( 6, 0 ), new ColumnRuleFace.FaceAssign( 6, 1 ),
+        new ColumnRuleFace.FaceAssign( 7, 0 ), new ColumnRuleFace.FaceAssign( 7, 1 ),
+        new ColumnRuleFace.FaceAssign( 8, 0 ), new ColumnRuleFace.FaceAssign( 8, 1 ),
+        new ColumnRuleFace.FaceAssign( 9, 0 ), new ColumnRuleFace.FaceAssign( 9, 1 ),
+    };
+
+    /// <summary>
     /// Searched top to bottom, first match wins; entry n is ColumnFace n. Face assign values run 0
     /// and 2 to 9, and paint values 0 and 1, for male Newman and Cast and female Newman and Dewman.
     /// The code ties them to no character type, so they stand in the Type1 entry, and face 0,
@@ -410,32 +426,10 @@ public partial class DefaultCharacterInformation
         new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Min, new[] { new ColumnRuleFace.FaceAssign( 0, 0 ) } ), // HM1
         new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // HM2
         new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // HM3
-        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Min, new[] // NM1
-        {
-            new ColumnRuleFace.FaceAssign( 0, 0 ), new ColumnRuleFace.FaceAssign( 0, 1 ),
-            new ColumnRuleFace.FaceAssign( 2, 0 ), new ColumnRuleFace.FaceAssign( 2, 1 ),
-            new ColumnRuleFace.FaceAssign( 3, 0 ), new ColumnRuleFace.FaceAssign( 3, 1 ),
-            new ColumnRuleFace.FaceAssign( 4, 0 ), new ColumnRuleFace.FaceAssign( 4, 1 ),
-            new ColumnRuleFace.FaceAssign( 5, 0 ), new ColumnRuleFace.FaceAssign( 5, 1 ),
-            new ColumnRuleFace.FaceAssign( 6, 0 ), new ColumnRuleFace.FaceAssign( 6, 1 ),
-            new ColumnRuleFace.FaceAssign( 7, 0 ), new ColumnRuleFace.FaceAssign( 7, 1 ),
-            new ColumnRuleFace.FaceAssign( 8, 0 ), new ColumnRuleFace.FaceAssign( 8, 1 ),
-            new ColumnRuleFace.FaceAssign( 9, 0 ), new ColumnRuleFace.FaceAssign( 9, 1 ),
-        } ),
+        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Min, faceAssignStandard ), // NM1
         new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // NM2
         new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // NM3
-        new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Min, new[] // CM1
-        {
-            new ColumnRuleFace.FaceAssign( 0, 0 ), new ColumnRuleFace.FaceAssign( 0, 1 ),
-            new ColumnRuleFace.FaceAssign( 2, 0 ), new ColumnRuleFace.FaceAssign( 2, 1 ),
-            new ColumnRuleFace.FaceAssign( 3, 0 ), new ColumnRuleFace.FaceAssign( 3, 1 ),
-            new ColumnRuleFace.FaceAssign( 4, 0 ), new ColumnRuleFace.FaceAssign( 4, 1 ),
-            new ColumnRuleFace.FaceAssign( 5, 0 ), new ColumnRuleFace.FaceAssign( 5, 1 ),
-            new ColumnRuleFace.FaceAssign( 6, 0 ), new ColumnRuleFace.FaceAssign( 6, 1 ),
-            new ColumnRuleFace.FaceAssign( 7, 0 ), new ColumnRuleFace.FaceAssign( 7, 1 ),
-            new ColumnRuleFace.FaceAssign( 8, 0 ), new ColumnRuleFace.FaceAssign( 8, 1 ),
-            new ColumnRuleFace.FaceAssign( 9, 0 ), new ColumnRuleFace.FaceAssign( 9, 1 ),
-        } ),
+        new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Min, faceAssignStandard ), // CM1
         new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // CM2
         new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // CM3
         new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Min, new ColumnRuleFace.FaceAssign[0] ), // DM1
@@ -444,35 +438,13 @@ public partial class DefaultCharacterInformation
         new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // HF1
         new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // HF2
         new ColumnRuleFace( Definition.Race.Min, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // HF3
-        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Female, new[] // NF1
-        {
-            new ColumnRuleFace.FaceAssign( 0, 0 ), new ColumnRuleFace.FaceAssign( 0, 1 ),
-            new ColumnRuleFace.FaceAssign( 2, 0 ), new ColumnRuleFace.FaceAssign( 2, 1 ),
-            new ColumnRuleFace.FaceAssign( 3, 0 ), new ColumnRuleFace.FaceAssign( 3, 1 ),
-            new ColumnRuleFace.FaceAssign( 4, 0 ), new ColumnRuleFace.FaceAssign( 4, 1 ),
-            new ColumnRuleFace.FaceAssign( 5, 0 ), new ColumnRuleFace.FaceAssign( 5, 1 ),
-            new ColumnRuleFace.FaceAssign( 6, 0 ), new ColumnRuleFace.FaceAssign( 6, 1 ),
-            new ColumnRuleFace.FaceAssign( 7, 0 ), new ColumnRuleFace.FaceAssign( 7, 1 ),
-            new ColumnRuleFace.FaceAssign( 8, 0 ), new ColumnRuleFace.FaceAssign( 8, 1 ),
-            new ColumnRuleFace.FaceAssign( 9, 0 ), new ColumnRuleFace.FaceAssign( 9, 1 ),
-        } ),
+        new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Female, faceAssignStandard ), // NF1
         new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // NF2
         new ColumnRuleFace( Definition.Race.Newman, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // NF3
         new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // CF1
         new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // CF2
         new ColumnRuleFace( Definition.Race.Cast, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // CF3
-        new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Female, new[] // DF1
-        {
-            new ColumnRuleFace.FaceAssign( 0, 0 ), new ColumnRuleFace.FaceAssign( 0, 1 ),
-            new ColumnRuleFace.FaceAssign( 2, 0 ), new ColumnRuleFace.FaceAssign( 2, 1 ),
-            new ColumnRuleFace.FaceAssign( 3, 0 ), new ColumnRuleFace.FaceAssign( 3, 1 ),
-            new ColumnRuleFace.FaceAssign( 4, 0 ), new ColumnRuleFace.FaceAssign( 4, 1 ),
-            new ColumnRuleFace.FaceAssign( 5, 0 ), new ColumnRuleFace.FaceAssign( 5, 1 ),
-            new ColumnRuleFace.FaceAssign( 6, 0 ), new ColumnRuleFace.FaceAssign( 6, 1 ),
-            new ColumnRuleFace.FaceAssign( 7, 0 ), new ColumnRuleFace.FaceAssign( 7, 1 ),
-            new ColumnRuleFace.FaceAssign( 8, 0 ), new ColumnRuleFace.FaceAssign( 8, 1 ),
-            new ColumnRuleFace.FaceAssign( 9, 0 ), new ColumnRuleFace.FaceAssign( 9, 1 ),
-        } ),
+        new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Female, faceAssignStandard ), // DF1
         new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // DF2
         new ColumnRuleFace( Definition.Race.Dewman, Definition.Gender.Female, new ColumnRuleFace.FaceAssign[0] ), // DF3
     };
