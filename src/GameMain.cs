@@ -28,6 +28,11 @@ public class GameMain : SingletonMonoBehaviour<GameMain>
 	public ContentsCacheData ContentsCacheData { get; private set; }
 
 	/// <summary>
+	/// 起動中のセーブデータの書き込みが失敗したか (Filer.callback が立てる)
+	/// </summary>
+	bool writeFailed;
+
+	/// <summary>
 	/// Awake
 	/// </summary>
 	new void Awake()
@@ -60,6 +65,12 @@ public class GameMain : SingletonMonoBehaviour<GameMain>
 		};
 		Filer.SetDeserializer = _ => { Filer.loadResult = Contents.Serializer.DeserializeMemory( Filer.memStream.ToArray(), Filer.type ); };
 
+		// 書き込みエラーは Filer からこのコールバックにだけ届く
+		Filer.callback = ex => {
+			writeFailed = true;
+			Debug.Log( "GameMain: save data not written: " + ex.Message );
+		};
+
 		// ファイルがあれば読み込み、なければ初期値で作る
 		SystemData = new SystemData();
 		bool exists = SystemData.Exists();
@@ -68,7 +79,7 @@ public class GameMain : SingletonMonoBehaviour<GameMain>
 		} else {
 			SystemData.Save();
 		}
-		Debug.Log( "GameMain: SystemData " + ( exists ? "loaded" : "created" ) + " FileSy.dat" );
+		LogSaveData( "SystemData", "FileSy.dat", exists );
 
 		AccountData = new AccountData();
 		exists = AccountData.Exists();
@@ -77,7 +88,7 @@ public class GameMain : SingletonMonoBehaviour<GameMain>
 		} else {
 			AccountData.Save();
 		}
-		Debug.Log( "GameMain: AccountData " + ( exists ? "loaded" : "created" ) + " FileAc.dat" );
+		LogSaveData( "AccountData", "FileAc.dat", exists );
 
 		ContentsCacheData = new ContentsCacheData();
 		exists = ContentsCacheData.Exists( true );
@@ -86,7 +97,25 @@ public class GameMain : SingletonMonoBehaviour<GameMain>
 		} else {
 			ContentsCacheData.Save();
 		}
-		Debug.Log( "GameMain: ContentsCacheData " + ( exists ? "loaded" : "created" ) + " FileCo.dat" );
+		LogSaveData( "ContentsCacheData", "FileCo.dat", exists );
+
+		if( SystemError.IsSystemError ) {
+			Debug.Log( "GameMain: SystemError " + SystemError.ErrorCode + " raised while loading the save data" );
+		}
+	}
+
+	/// <summary>
+	/// セーブデータ1件のログ。読めなかったもの、書けなかったものを読んだ・作ったとは書かない
+	/// (Filer.loadResult は直前の Load で読めたもの、読めなければ null)
+	/// </summary>
+	void LogSaveData( string name, string file, bool exists )
+	{
+		if( exists ) {
+			Debug.Log( "GameMain: " + name + ( Filer.loadResult != null ? " loaded " + file : " not loaded " + file + ", defaults set" ) );
+		} else {
+			Debug.Log( "GameMain: " + name + ( writeFailed ? " not created " : " created " ) + file );
+		}
+		writeFailed = false;
 	}
 
 	/// <summary>

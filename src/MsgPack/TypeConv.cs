@@ -48,10 +48,5 @@ namespace MsgPack
 			}
 			return unchecked((ulong)Convert.ToInt64(value, CultureInfo.InvariantCulture));
 		}
-
-		public static double toDouble(this object value)
-		{
-			return Convert.ToDouble(value, CultureInfo.InvariantCulture);
-		}
 	}
 }

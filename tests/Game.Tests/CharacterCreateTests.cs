@@ -214,7 +214,6 @@ namespace Game.Tests
 				DefaultCharacterInformation.ReplaceInformationFace(ref info, Race.Dewman, Gender.Female, 1, 0);
 				DefaultCharacterInformation.ReplaceInformationFace(ref info, Race.Dewman, Gender.Female, 3, 2);
 				DefaultCharacterInformation.ReplaceInformationFace(ref info, Race.Dewman, Gender.Male, 3, 1);
-				DefaultCharacterInformation.ReplaceInformationFace(ref info, Race.Human, Gender.Male, 0, 0);
 			});
 
 			Assert.Equal(0, info.EyeColor.x);

@@ -20,7 +20,6 @@ namespace Game.Tests
 			Assert.Equal(4000000000u, ((object)4000000000L).toUInt());
 			Assert.Equal(ulong.MaxValue, ((object)ulong.MaxValue).toULong());
 			Assert.Equal((short)-2, ((object)(short)-2).toShort());
-			Assert.Equal(1.5, ((object)1.5f).toDouble());
 			Assert.Equal(ulong.MaxValue, ((object)(-1L)).toULong());
 		}
 	}

@@ -121,22 +121,23 @@ namespace Game.Tests
 			GameHost.Start();
 			SystemData system = GameMain.Instance.SystemData;
 			system.storage.SoundOn = false;
-			system.Save();
-			string iv = Filer.cryptoIv;
 			Filer.cryptoIv = "0000000000000000fedcba9876543210";
+			system.Save();
+			Assert.False(((SystemStorage)Filer.Load("FileSy.dat", typeof(SystemStorage), true)).SoundOn);
 			try
 			{
-				Assert.Null(Filer.Load("FileSy.dat", typeof(SystemStorage), true));
-				system.Load();
+				GameHost.Start(keepData: true);
 
-				Assert.True(SystemError.IsSystemError);
+				Assert.Contains("GameMain: SystemData not loaded FileSy.dat, defaults set", GameHost.Log);
+				Assert.Contains("GameMain: AccountData loaded FileAc.dat", GameHost.Log);
+				Assert.Contains("GameMain: SystemError CODE_0204 raised while loading the save data", GameHost.Log);
+				Assert.DoesNotContain("SystemData loaded", GameHost.Log);
 				Assert.Equal(SystemErrorCode.UID.CODE_0204, SystemError.ErrorCode);
-				Assert.True(system.storage.SoundOn);
+				Assert.True(GameMain.Instance.SystemData.storage.SoundOn);
 				Assert.True(((SystemStorage)Filer.Load("FileSy.dat", typeof(SystemStorage), true)).SoundOn);
 			}
 			finally
 			{
-				Filer.cryptoIv = iv;
 				SystemError.IsSystemError = false;
 			}
 		}

@@ -101,18 +101,19 @@ namespace Game.Tests
 		[Fact]
 		public void ReplyWrittenToXmlIsReadBackThroughResult()
 		{
-			var reply = new GetBoxGachaCategoryResponse
+			var reply = new DoGachaResponse
 			{
 				Header = ResponseHeader.getNormalResponse("tk4", OxySyncMode.PossibleToSync),
-				boxGachaCategory = new List<BoxGachaCategory> { new BoxGachaCategory { boxGachaNo = 4, eventName = "raid", eventEndDate = new DateTime(2001, 2, 3) } },
+				gachaItemList = new List<CharaItemCommon> { new RewardItem { name = "reward", masterno = 7 } },
 			};
 
 			string xml = new Result { succeeded = true, response = reply }.Sereialize();
 			var back = (Result)Result.Deserialize(xml, typeof(Result));
 
 			Assert.True(back.succeeded);
-			var read = Assert.IsType<GetBoxGachaCategoryResponse>(back.response);
+			var read = Assert.IsType<DoGachaResponse>(back.response);
 			Assert.Equal("tk4", read.Header.Token);
+			Assert.IsType<RewardItem>(read.gachaItemList[0]);
 			Assert.Equal(reply.ToObject(), read.ToObject());
 		}
 

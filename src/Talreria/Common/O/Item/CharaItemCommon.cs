@@ -12,6 +12,8 @@ namespace Talreria.Common.O.Item
 	//--------------------------------------------
 	//	アイテム情報共通項目
 	//--------------------------------------------
+	[XmlInclude(typeof(global::Talreria.Common.O.Quest.RewardItem))]
+	[XmlInclude(typeof(global::Talreria.Common.O.Quest.QuestResultItem))]
 	public class CharaItemCommon
 	{
 
