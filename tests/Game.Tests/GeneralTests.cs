@@ -53,6 +53,12 @@ namespace Game.Tests
 			Assert.All(All, id => Assert.True(General.IsDeploy(id)));
 			Assert.Equal("w5", Contents.AssetBundle.Database.GetInformation_IconWeapon(5).Filename);
 			Assert.Equal("Prologue", Contents.Story.Database.GetInformation_Title_Story((StoryID)7, 0, 0));
+
+			// A file that repeats a table is not deployed in part.
+			Save(ContentsID.ModelAssign, Content("2_2", Table((int)ModelAssignID.COSTUME_HAIR, 0, hair), Table((int)ModelAssignID.COSTUME_HAIR, 0, hair)));
+			GameHost.Start(keepData: true);
+			Assert.Contains("GameMain: contents ModelAssign version 2_2 not deployed", GameHost.Log);
+			Assert.Null(Contents.ModelAssign.Database.Get<Contents.ModelAssign.Costume.Format>(ModelAssignID.COSTUME_HAIR));
 		}
 
 		[Fact]

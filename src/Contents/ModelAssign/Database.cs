@@ -253,6 +253,8 @@ namespace Contents.ModelAssign
 			}
 			catch (System.Exception)
 			{
+				// A partial deploy is not kept, so IsDeploy reports the failure.
+				dictFormat = null;
 			}
 			finally
 			{
@@ -289,9 +291,14 @@ namespace Contents.ModelAssign
 		}
 		public static FORMAT Get<FORMAT>(ModelAssignID _modelAssignID) where FORMAT : ModelAssignBase.Format
 		{
-			// This throws if the ID was never deployed, or if the stored format is not of type
-			// FORMAT.
-			return (FORMAT)(dictFormat[_modelAssignID]);
+			// This returns null if the ID was never deployed, and throws if the stored format is
+			// not of type FORMAT.
+			ModelAssignBase.Format format;
+			if (dictFormat == null || dictFormat.TryGetValue(_modelAssignID, out format) == false)
+			{
+				return null;
+			}
+			return (FORMAT)format;
 		}
 
 		/// <summary>
