@@ -353,12 +353,13 @@ namespace Contents.Regulation {
 					Type type = Contents.General.Identify.GetType( ContentsID.REGULATION, tmpGeneralFormat.Information[i].TypeID );
 					byte[] buffer = tmpGeneralFormat.Information[i].Buffers;
 					// A repeated AssignID makes Add throw. The catch below then stops the loop and
-					// keeps the tables added so far.
+					// drops the tables added so far, so the deploy counts as failed.
 					dictFormat.Add( assignID, (Base.Format)Serializer.DeserializeMemory( buffer, type ) );
 				}
 			}
 			catch( Exception ) {
-				// nothing
+				// A partial deploy is not kept, so IsDeploy reports the failure.
+				dictFormat = new Dictionary<RegulationID, Base.Format>();
 			}
 			finally {
 				// The raw container is always cleared, even on failure. A second Deploy without
