@@ -264,7 +264,7 @@ namespace Contents.Story
 		/// <param name="_storyID">ストーリーID.</param>
 		public static bool Contains(StoryID _storyID)
 		{
-			return dictFormat.ContainsKey(_storyID);
+			return dictFormat != null && dictFormat.ContainsKey(_storyID);
 		}
 
 		/// <summary>
