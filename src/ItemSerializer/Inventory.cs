@@ -682,8 +682,8 @@ namespace ItemSerializer
 					}
 				}
 
-				Parameter.Item.Chip.BaseData chipItem = (Parameter.Item.Chip.BaseData)parameter;
-				if(chipItem.IsMaterialChip == true)
+				Parameter.Item.Chip.BaseData chipItem = parameter as Parameter.Item.Chip.BaseData;
+				if(chipItem != null && chipItem.IsMaterialChip == true)
 				{
 					// 既に素材チップを持っているかどうか？
 					if(_inventory.Item.ContainsKey(_item.itemno))
