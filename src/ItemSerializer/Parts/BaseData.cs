@@ -44,10 +44,10 @@ namespace ItemSerializer.Parts
         }
 
         /// <summary>
-        /// Unlike gadgets and pet eggs, _NoInventory defaults to true here, so the zero item-number
-        /// check passes unless the caller passes false.
+        /// As with gadgets and pet eggs, _NoInventory defaults to false here, so an item number of
+        /// zero is rejected unless the caller passes true.
         /// </summary>
-        public static Parameter.Item.Parts.BaseData SetupParameter(Talreria.Common.O.Item.CharaItemCommon common, Talreria.Common.O.Item.PartsExParams param, bool _NoInventory = true)
+        public static Parameter.Item.Parts.BaseData SetupParameter(Talreria.Common.O.Item.CharaItemCommon common, Talreria.Common.O.Item.PartsExParams param, bool _NoInventory = false)
         {
             var parameter = new Parameter.Item.Parts.BaseData();
 

@@ -415,8 +415,7 @@ namespace ItemSerializer.Weapon
 				return null;
 			}
 
-			// This path accepts only WeaponSword through WeaponDualBlade. WeaponTact falls to the default
-			// branch and is reported here.
+			// This path accepts WeaponSword through WeaponTact, as the character-record path does.
 			Definition.Item.WeaponIconIDCheckSum iconCheck = (Definition.Item.WeaponIconIDCheckSum)(weapon.IconID / 10000L);
 			{
 				switch(iconCheck)
@@ -438,6 +437,7 @@ namespace ItemSerializer.Weapon
 					case Definition.Item.WeaponIconIDCheckSum.WeaponBulletBow:
 					case Definition.Item.WeaponIconIDCheckSum.WeaponJetBoots:
 					case Definition.Item.WeaponIconIDCheckSum.WeaponDualBlade:
+					case Definition.Item.WeaponIconIDCheckSum.WeaponTact:
 						break;
 					default:
 						if (SystemError.IsCheck(
