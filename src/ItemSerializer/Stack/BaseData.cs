@@ -473,6 +473,7 @@ namespace ItemSerializer.Stack
 				case ItemID.StackRoomGoods:
 				case ItemID.StackMusicDisc:
 				case ItemID.StackOther:
+				case ItemID.PetCandy:
 					break;
 
 				default:
