@@ -326,6 +326,8 @@ namespace ItemSerializer.Weapon
 				case Definition.Item.TypeID.WeaponJetBoots:
 				// デュアルブレード
 				case Definition.Item.TypeID.WeaponDualBlade:
+				// タクト
+				case Definition.Item.TypeID.WeaponTact:
 					{
 						break;
 					}
