@@ -221,14 +221,14 @@ namespace MagSerializer
 
 			// Each slot is read as level = bits 16 and up, rule = bits 8-15, action = bits 0-7.
 			// The Int32 shifts are arithmetic, so a set top bit gives a negative level, and a rule
-			// or action of 128 or more also comes out negative.
+			// of 128 or more also comes out negative; the action is masked to 0-255.
 			for( int index=0 ; index < checkList.Count ; ++index )
 			{
 				parameter.TriggerLevel.Add( checkList[index] >> 16 );
 				checkList[index] = (checkList[index] << 16);
 				parameter.TriggerRule.Add( checkList[index] >> 24 );
 				checkList[index] = (checkList[index] << 8);
-				parameter.TriggerAction.Add( checkList[index] >> 24 );
+				parameter.TriggerAction.Add( (checkList[index] >> 24) & 0xFF );
 			}
 			
 			parameter.SuperAoutActionIndex			= parm.superAutoActionID;
