@@ -56,6 +56,7 @@ namespace Parameter.Item.Chip
       baseData.LimitedEffects = this.LimitedEffects == null ? null : this.LimitedEffects.Clone();
       baseData.WPCAbiReleaseEffect = this.WPCAbiReleaseEffect == null ? null : this.WPCAbiReleaseEffect.Clone();
       baseData.ChildSkillEffect = this.ChildSkillEffect == null ? null : this.ChildSkillEffect.Clone();
+      baseData.DownCost = this.DownCost.Clone();
       return baseData;
     }
   }
