@@ -135,9 +135,13 @@ namespace Parameter.Mag
 
     public Action Clone()
     {
-      // MemberwiseClone is shallow, so the clone shares these three lists with the source. Editing
-      // one list changes both objects.
-      return (Action) this.MemberwiseClone();
+      // MemberwiseClone is shallow, so the three lists are copied separately to keep the clone
+      // independent of the source.
+      Action action = (Action) this.MemberwiseClone();
+      action.TriggerAction = new List<int>(this.TriggerAction);
+      action.TriggerLevel = new List<int>(this.TriggerLevel);
+      action.TriggerRule = new List<int>(this.TriggerRule);
+      return action;
     }
   }
 }
