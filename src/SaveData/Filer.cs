@@ -110,10 +110,8 @@ namespace SaveData
 		public static void Save(string _filename, object _data, Type _type, bool _encrypt = false, bool persistent = true, bool utf8save = true)
 		{
 			string text = GetApplicationFilePath(persistent) + "/sd/";
-			if (Exists(_filename, utf8save, persistent))
-			{
-				File.Delete(text + _filename);
-			}
+			Exists(_filename, utf8save, persistent);
+			string tmpPath = text + _filename + ".tmp";
 			try
 			{
 				// SetEncrypt must read the XML in memStream and leave the result in encrypt. It
@@ -130,7 +128,7 @@ namespace SaveData
 							{
 								SetEncrypt(true);
 							}
-							File.WriteAllBytes(text + _filename, encrypt);
+							File.WriteAllBytes(tmpPath, encrypt);
 						}
 					}
 				}
@@ -139,7 +137,7 @@ namespace SaveData
 					// SetSerializer picks up serializObj and writes it into memStream, so
 					// serializObj is set first.
 					serializObj = _data;
-					using (FileStream fileStream = new FileStream(text + _filename, FileMode.Create, FileAccess.Write))
+					using (FileStream fileStream = new FileStream(tmpPath, FileMode.Create, FileAccess.Write))
 					{
 						using (memStream = new MemoryStream())
 						{
@@ -159,6 +157,11 @@ namespace SaveData
 						}
 					}
 				}
+				if (File.Exists(text + _filename))
+				{
+					File.Delete(text + _filename);
+				}
+				File.Move(tmpPath, text + _filename);
 			}
 			catch (Exception ex)
 			{

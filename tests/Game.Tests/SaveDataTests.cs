@@ -57,6 +57,13 @@ namespace Game.Tests
 			Assert.Equal("Rena", GameMain.Instance.AccountData.storage.characterName);
 			Assert.Equal("3_1", GameMain.Instance.ContentsCacheData.storage.version);
 			Assert.Equal(new byte[] { 7, 0, 9 }, GameMain.Instance.ContentsCacheData.storage.contents);
+
+			// A save whose write fails keeps the file it would have replaced.
+			Filer.cryptoKey = "0123456789abcdef0123456789abcde";
+			GameMain.Instance.AccountData.storage.characterName = "Mio";
+			GameMain.Instance.AccountData.Save();
+			Filer.cryptoKey = "0123456789abcdef0123456789abcdef";
+			Assert.Equal("Rena", ((AccountStorage)Filer.Load("FileAc.dat", typeof(AccountStorage), true)).characterName);
 		}
 
 		[Fact]
