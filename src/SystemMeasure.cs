@@ -31,6 +31,9 @@ public static class SystemMeasure
 		}
 		Mix %= _orderAlias + 1;
 		QuestOrder++;
-		QuestOrder %= Mix;
+		if (Mix != 0L)
+		{
+			QuestOrder %= Mix;
+		}
 	}
 }
