@@ -158,8 +158,8 @@ public class BlockSummary {
 		}
 		key = "o";
 		if (pack.ContainsKey(key) && pack[key] != null) {
-			// Direct unboxing: only a boxed float is accepted, so a double sent here throws.
-			target.enemyHpCoefficient = (float)pack[key];
+			// Converted from any boxed numeric type, such as a float, double or integer.
+			target.enemyHpCoefficient = System.Convert.ToSingle(pack[key], System.Globalization.CultureInfo.InvariantCulture);
 		}
 		key = "p";
 		if (pack.ContainsKey(key) && pack[key] != null) {
