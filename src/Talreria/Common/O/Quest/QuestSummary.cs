@@ -96,11 +96,11 @@ namespace Talreria.Common.O.Quest{
 			if( pack.ContainsKey(key) && pack[key] != null ) ret.raidBossSummary = global::Talreria.Common.O.Quest.RaidBossSummary.FromObject(pack[key] as IDictionary<string,object>);
 			key = "w";
 			if( pack.ContainsKey(key) && pack[key] != null ) {
-				// The payload must arrive as an IList of boxed numbers. A byte[] written by
-				// ToObject only fits this cast if the serializer turned it into a list, since
+				// The payload may arrive as an IList of boxed numbers or as the byte[] written by
+				// ToObject, which is boxed entry by entry here, since
 				// byte[] does not implement IList<object>. An empty list gives a zero-length
 				// array, not null.
-				var buf = (IList<object>)pack[key];
+				var buf = pack[key] is byte[] ? System.Array.ConvertAll((byte[])pack[key], b => (object)b) : (IList<object>)pack[key];
 				ret.questResultRankThreshold = new byte[buf.Count];
 				// Each entry is narrowed to a byte. For example, a list [10, 20, 30] gives a
 				// three-byte array in the same order.
