@@ -142,11 +142,11 @@ namespace TowerQuestSerializer
                             }
                             break;
                         }
-                        // Both the plain and the locked server teleport types map to
-                        // LockedTeleportPanel.
+                        // The plain and the locked server teleport types map to TeleportPanel
+                        // and LockedTeleportPanel.
                         case Talreria.Common.O.Quest.PanelEventTypeID.TeleportPanel:
                         {
-                            panel.PanelEventTypeID = Define.PanelEventTypeID.LockedTeleportPanel;
+                            panel.PanelEventTypeID = Define.PanelEventTypeID.TeleportPanel;
                             break;
                         }
                         case Talreria.Common.O.Quest.PanelEventTypeID.LockedTeleportPanel:

@@ -225,15 +225,16 @@ namespace Game.Tests
 			var floor = new TowerQuestFloor { floorNo = 1, enemyLevel = 30,
 				enemyPartySummarys = new List<TowerQuestEnemyPartySummary> { new TowerQuestEnemyPartySummary { enemyPartyID = 4, isBgm = 1, hpConv = -5 } },
 				enemyPartys = new List<TowerQuestEnemyParty> { new TowerQuestEnemyParty { enemyPartyID = 4, enemys = new List<Enemy> { Foe(9105012, 2) } } },
-				floorPanel = new List<TowerQuestPanel> { Panel(PanelID.Panel01, PanelEventTypeID.EncountEnemyPanel), Panel((PanelID)99, PanelEventTypeID.BonusPanel), Panel(PanelID.Panel02, PanelEventTypeID.BonusPanel, BonusPanelTypeID.HPMaxUp) } };
+				floorPanel = new List<TowerQuestPanel> { Panel(PanelID.Panel01, PanelEventTypeID.EncountEnemyPanel), Panel((PanelID)99, PanelEventTypeID.BonusPanel), Panel(PanelID.Panel02, PanelEventTypeID.BonusPanel, BonusPanelTypeID.HPMaxUp), Panel(PanelID.Panel03, PanelEventTypeID.TeleportPanel) } };
 			var reply = new ReceivePanelOrderResponse { floorList = new List<TowerQuestFloor> { floor }, friendBonusPanelTypeID = BonusPanelTypeID.AllPanelOpen };
 
 			Parameter.TowerQuest.Information tower = TowerQuestSerializer.Information.SetupParameter(reply);
 
 			Assert.Equal(Definition.BonusPanelTypeID.None, tower.FriendBonusPanelTypeID);
 			Parameter.TowerQuest.Floor built = Assert.Single(tower.FloorList);
-			Assert.Equal(new[] { Definition.PanelID.Panel01, Definition.PanelID.Panel02 }, built.PanelList.Select(p => p.PanelID).ToArray());
-			Assert.Equal(new[] { 4, -1 }, built.PanelList.Select(p => p.EncountEnemyPartyID));
+			Assert.Equal(new[] { Definition.PanelID.Panel01, Definition.PanelID.Panel02, Definition.PanelID.Panel03 }, built.PanelList.Select(p => p.PanelID).ToArray());
+			Assert.Equal(new[] { 4, -1, -1 }, built.PanelList.Select(p => p.EncountEnemyPartyID));
+			Assert.Equal(Definition.PanelEventTypeID.TeleportPanel, built.PanelList[2].PanelEventTypeID);
 			Assert.Equal(Definition.BonusPanelTypeID.HPMaxUp, built.PanelList[1].BonusPanelTypeID);
 			Assert.Equal(0L, built.EnemyPartySummaryList[0].EnemyMaxHp);
 
