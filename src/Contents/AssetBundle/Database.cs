@@ -233,8 +233,9 @@ namespace Contents.AssetBundle
             }
             catch (Exception)
             {
-                // Failures are swallowed. Callers can only tell through IsDeploy or Contains
-                // afterwards.
+                // Failures are swallowed. A partial deploy is not kept, so callers can tell
+                // through IsDeploy or Contains afterwards.
+                Release();
                 return;
             }
             finally

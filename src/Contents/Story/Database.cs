@@ -232,6 +232,8 @@ namespace Contents.Story
 			}
 			catch (System.Exception)
 			{
+				// A partial deploy is not kept, so IsDeploy reports the failure.
+				Release();
 			}
 			finally
 			{
