@@ -263,8 +263,7 @@ namespace Contents.AssetBundle
         /// </summary>
         public static bool Contains(AssetBundleID _assetBundleID)
         {
-            // This needs a deployed catalog, since dictFormat is not null-checked here.
-            return dictFormat.ContainsKey(_assetBundleID);
+            return dictFormat != null && dictFormat.ContainsKey(_assetBundleID);
         }
 
         /// <summary>

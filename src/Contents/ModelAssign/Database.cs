@@ -286,8 +286,7 @@ namespace Contents.ModelAssign
 		/// <param name="_modelAssignID"></param>
 		public static bool Contains(ModelAssignID _modelAssignID)
 		{
-			// This throws if Deploy has not run, because dictFormat is still null.
-			return dictFormat.ContainsKey(_modelAssignID);
+			return dictFormat != null && dictFormat.ContainsKey(_modelAssignID);
 		}
 		public static FORMAT Get<FORMAT>(ModelAssignID _modelAssignID) where FORMAT : ModelAssignBase.Format
 		{

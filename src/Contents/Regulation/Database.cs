@@ -390,7 +390,7 @@ namespace Contents.Regulation {
 		/// Throws if called before Deploy, because dictFormat is still null then.
 		/// </summary>
 		public static bool Contains( RegulationID _regulationID ) {
-			return dictFormat.ContainsKey( _regulationID );
+			return dictFormat != null && dictFormat.ContainsKey( _regulationID );
 		}
 
 		/// <summary>

@@ -263,8 +263,7 @@ namespace Contents.Text {
         }
 
         public static bool Contains(TextID _textID) {
-            // Throws while dictFormat is null, that is, before Deploy or after Release.
-            return dictFormat.ContainsKey(_textID);
+            return dictFormat != null && dictFormat.ContainsKey(_textID);
         }
 
         /// <summary>
