@@ -22,9 +22,8 @@ namespace Talreria.Common.O.Character {
             }
             key = "c";
             if (pack.ContainsKey(key) && pack[key] != null) {
-                // A direct cast rather than a TypeConv call, so the stored object must already be
-                // a boxed float; a double or an integer throws.
-                ret.buffParam = (float)pack[key];
+                // Converted from any boxed numeric type, such as a float, double or integer.
+                ret.buffParam = System.Convert.ToSingle(pack[key], System.Globalization.CultureInfo.InvariantCulture);
             }
             key = "d";
             if (pack.ContainsKey(key) && pack[key] != null) {

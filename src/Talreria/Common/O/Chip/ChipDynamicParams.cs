@@ -209,12 +209,10 @@ namespace Talreria.Common.O.Chip {
 
 			// テクニクスリリース値。
 			key = "m";
-			// Unlike the other fields, this one is not converted. The cast only unboxes, so the
-			// value must arrive already boxed as a double.
 			if (pack.ContainsKey(key) &&
 				pack[key] != null) {
 				// ※「MsgPack.TypeConv.toDouble()」が無いので数値キャストで回避。
-				clonedQuest.release = (double)pack[key];
+				clonedQuest.release = System.Convert.ToDouble(pack[key], System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			// アビリティ発動時に決定するグループ番号。

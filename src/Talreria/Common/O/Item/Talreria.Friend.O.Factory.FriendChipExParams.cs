@@ -86,17 +86,17 @@ namespace Talreria.Common.O.Item
 			key = "j";
 			if(pack.ContainsKey(key) && pack[key] != null)
 			{
-				result.elementgrowth = (float)pack[key];
+				result.elementgrowth = System.Convert.ToSingle(pack[key], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			key = "k";
 			if(pack.ContainsKey(key) && pack[key] != null)
 			{
-				result.hpgrowth = (float)pack[key];
+				result.hpgrowth = System.Convert.ToSingle(pack[key], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			key = "l";
 			if(pack.ContainsKey(key) && pack[key] != null)
 			{
-				result.tpgrowth = (float)pack[key];
+				result.tpgrowth = System.Convert.ToSingle(pack[key], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			key = "m";
 			if(pack.ContainsKey(key) && pack[key] != null)

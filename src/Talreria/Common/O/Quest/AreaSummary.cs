@@ -117,9 +117,8 @@ public class AreaSummary {
 		}
 		key = "i";
 		if (pack.ContainsKey(key) && pack[key] != null) {
-			// Direct unboxing, unlike the TypeConv calls: this succeeds only when the boxed value
-			// is already a float, and a double or integer here throws InvalidCastException.
-			target.periodBonusApplyValue = (float)pack[key];
+			// Converted from any boxed numeric type, such as a float, double or integer.
+			target.periodBonusApplyValue = System.Convert.ToSingle(pack[key], System.Globalization.CultureInfo.InvariantCulture);
 		}
 		key = "j";
 		if (pack.ContainsKey(key) && pack[key] != null) {
