@@ -239,7 +239,7 @@ namespace Contents
 		UICharMake_071_06,
 		UICharMake_071_07,
 		UICharMake_071_08,
-		/// <summary>ItemSerializer/Weapon/BaseData.cs reads this table as (TextID)16000001.</summary>
+		/// <summary>The error weapon explanation table that ItemSerializer/Weapon/BaseData.cs reads.</summary>
 		SP_WEAPON = 16000001,
 	}
 }

@@ -56,7 +56,7 @@ namespace Contents.ModelAssign
 			try
 			{
 				// フォルダを取得する
-				string saveDirectory = Contents.Base.Database.GetSaveDirectory((ContentsID)2);
+				string saveDirectory = Contents.Base.Database.GetSaveDirectory(ContentsID.ModelAssign);
 				if (Directory.Exists(saveDirectory) == true)
 				{
 					// ファイル一覧を取る
@@ -117,7 +117,7 @@ namespace Contents.ModelAssign
 				return string.Empty;
 			}
 
-			string saveDirectory = Contents.Base.Database.GetSaveDirectory((ContentsID)2);
+			string saveDirectory = Contents.Base.Database.GetSaveDirectory(ContentsID.ModelAssign);
 			hash = Contents.Base.Database.GetFileHash(saveDirectory + "/" + fileanme + ".dat", true);
 			return hash;
 		}
@@ -143,7 +143,7 @@ namespace Contents.ModelAssign
 				return;
 			}
 
-			string saveDirectory = Contents.Base.Database.GetSaveDirectory((ContentsID)2);
+			string saveDirectory = Contents.Base.Database.GetSaveDirectory(ContentsID.ModelAssign);
 
 			// This only fills the temporary general format. Deploy must be called afterwards
 			// before Get or any lookup can work.
@@ -187,7 +187,7 @@ namespace Contents.ModelAssign
 				}
 
 				// ファイルを保存する
-				string saveDirectory = Contents.Base.Database.GetSaveDirectory((ContentsID)2);
+				string saveDirectory = Contents.Base.Database.GetSaveDirectory(ContentsID.ModelAssign);
 				// The file name is the masked "Version_Minor", so GetFileVersion can read the
 				// version back from it after unmasking.
 				string savefile = Contents.Base.Database.StringToMask(Version + "_" + Minor) + ".dat";
@@ -222,7 +222,7 @@ namespace Contents.ModelAssign
 			Release();
 
 			// フォルダを取得する
-			string saveDirectory = Contents.Base.Database.GetSaveDirectory((ContentsID)2);
+			string saveDirectory = Contents.Base.Database.GetSaveDirectory(ContentsID.ModelAssign);
 
 			// ディレクトリを削除する
 			Contents.Base.Database.DeleteDirectory(saveDirectory);
@@ -246,7 +246,7 @@ namespace Contents.ModelAssign
 				for (int i = 0; i < tmpGeneralFormat.Information.Length; i++)
 				{
 					ModelAssignID modelAssignID = (ModelAssignID)tmpGeneralFormat.Information[i].AssignID;
-					System.Type type = General.Identify.GetType((ContentsID)2, tmpGeneralFormat.Information[i].TypeID);
+					System.Type type = General.Identify.GetType(ContentsID.ModelAssign, tmpGeneralFormat.Information[i].TypeID);
 					byte[] bytes = tmpGeneralFormat.Information[i].Buffers;
 					dictFormat.Add(modelAssignID, (ModelAssignBase.Format)(Serializer.DeserializeMemory(bytes, type)));
 				}

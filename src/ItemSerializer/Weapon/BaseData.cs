@@ -353,7 +353,7 @@ namespace ItemSerializer.Weapon
 			bool bErrorCommonParam = false;
 			if( isDummySheet )
 			{
-				Contents.Text.Explain.Information info = Contents.Text.Database.GetInformation_Explain((Contents.TextID)16000001, "SP_WEAPON");//エラー武器
+				Contents.Text.Explain.Information info = Contents.Text.Database.GetInformation_Explain(Contents.TextID.SP_WEAPON, "SP_WEAPON");//エラー武器
 				if(info != null)
 				{
 					finalName = info.Name;
