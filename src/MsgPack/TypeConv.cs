@@ -48,5 +48,15 @@ namespace MsgPack
 			}
 			return unchecked((ulong)Convert.ToInt64(value, CultureInfo.InvariantCulture));
 		}
+
+		/// <summary>
+		/// A byte[], as a model's ToObject writes one, comes back as an object[] of its bytes, so it
+		/// reads as a list does; any other value comes back as it is.
+		/// </summary>
+		public static object boxEachByte(this object value)
+		{
+			byte[] bytes = value as byte[];
+			return bytes == null ? value : Array.ConvertAll(bytes, b => (object)b);
+		}
 	}
 }

@@ -82,7 +82,7 @@ public class BlockSummary {
 		}
 		key = "c";
 		if (pack.ContainsKey(key) && pack[key] != null) {
-			var objList = pack[key] is byte[] ? System.Array.ConvertAll((byte[])pack[key], b => (object)b) : pack[key] as System.Collections.Generic.IList<object>;
+			var objList = MsgPack.TypeConv.boxEachByte(pack[key]) as System.Collections.Generic.IList<object>;
 			// Each element is converted to a byte one by one, so the array length always equals
 			// the list count. A value under "c" that is neither a list nor a byte array makes
 			// objList null and Count throws.
@@ -93,7 +93,7 @@ public class BlockSummary {
 		}
 		key = "d";
 		if (pack.ContainsKey(key) && pack[key] != null) {
-			var objList = pack[key] is byte[] ? System.Array.ConvertAll((byte[])pack[key], b => (object)b) : pack[key] as System.Collections.Generic.IList<object>;
+			var objList = MsgPack.TypeConv.boxEachByte(pack[key]) as System.Collections.Generic.IList<object>;
 			target.attributeResistance = new byte[objList.Count];
 			for (var i = 0; i < objList.Count; ++i) {
 				target.attributeResistance[i] = MsgPack.TypeConv.toByte(objList[i]);
@@ -101,7 +101,7 @@ public class BlockSummary {
 		}
 		key = "e";
 		if (pack.ContainsKey(key) && pack[key] != null) {
-			var objList = pack[key] is byte[] ? System.Array.ConvertAll((byte[])pack[key], b => (object)b) : pack[key] as System.Collections.Generic.IList<object>;
+			var objList = MsgPack.TypeConv.boxEachByte(pack[key]) as System.Collections.Generic.IList<object>;
 			target.attackResistance = new byte[objList.Count];
 			for (var i = 0; i < objList.Count; ++i) {
 				target.attackResistance[i] = MsgPack.TypeConv.toByte(objList[i]);
@@ -109,7 +109,7 @@ public class BlockSummary {
 		}
 		key = "f";
 		if (pack.ContainsKey(key) && pack[key] != null) {
-			var objList = pack[key] is byte[] ? System.Array.ConvertAll((byte[])pack[key], b => (object)b) : pack[key] as System.Collections.Generic.IList<object>;
+			var objList = MsgPack.TypeConv.boxEachByte(pack[key]) as System.Collections.Generic.IList<object>;
 			target.abnormalStateResistance = new byte[objList.Count];
 			for (var i = 0; i < objList.Count; ++i) {
 				target.abnormalStateResistance[i] = MsgPack.TypeConv.toByte(objList[i]);
@@ -163,7 +163,7 @@ public class BlockSummary {
 		}
 		key = "p";
 		if (pack.ContainsKey(key) && pack[key] != null) {
-			var objList = pack[key] is byte[] ? System.Array.ConvertAll((byte[])pack[key], b => (object)b) : pack[key] as System.Collections.Generic.IList<object>;
+			var objList = MsgPack.TypeConv.boxEachByte(pack[key]) as System.Collections.Generic.IList<object>;
 			target.weaknessWeapon = new byte[objList.Count];
 			for (var i = 0; i < objList.Count; ++i) {
 				target.weaknessWeapon[i] = MsgPack.TypeConv.toByte(objList[i]);

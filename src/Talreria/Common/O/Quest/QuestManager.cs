@@ -380,7 +380,7 @@ namespace Talreria.Common.O.Quest
 
 			string key = "a";
 			if (pack.ContainsKey(key) && pack[key] != null) {
-				var states = pack[key] is byte[] ? System.Array.ConvertAll((byte[])pack[key], b => (object)b) : pack[key] as IList<object>;
+				var states = TypeConv.boxEachByte(pack[key]) as IList<object>;
 				// The array takes the length the server sends, so the flag getters depend on at
 				// least four entries arriving.
 				o.clearStates = new byte[states.Count]; 

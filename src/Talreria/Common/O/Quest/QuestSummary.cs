@@ -100,7 +100,7 @@ namespace Talreria.Common.O.Quest{
 				// ToObject, which is boxed entry by entry here, since
 				// byte[] does not implement IList<object>. An empty list gives a zero-length
 				// array, not null.
-				var buf = pack[key] is byte[] ? System.Array.ConvertAll((byte[])pack[key], b => (object)b) : (IList<object>)pack[key];
+				var buf = (IList<object>)global::MsgPack.TypeConv.boxEachByte(pack[key]);
 				ret.questResultRankThreshold = new byte[buf.Count];
 				// Each entry is narrowed to a byte. For example, a list [10, 20, 30] gives a
 				// three-byte array in the same order.
