@@ -110,6 +110,7 @@ namespace SaveData
 		public static void Save(string _filename, object _data, Type _type, bool _encrypt = false, bool persistent = true, bool utf8save = true)
 		{
 			string text = GetApplicationFilePath(persistent) + "/sd/";
+			// Exists creates the /sd/ folder when utf8save is set.
 			Exists(_filename, utf8save, persistent);
 			string tmpPath = text + _filename + ".tmp";
 			try

@@ -387,7 +387,7 @@ namespace Contents.Regulation {
 		}
 
 		/// <summary>
-		/// Throws if called before Deploy, because dictFormat is still null then.
+		/// False before Deploy, while dictFormat is still null.
 		/// </summary>
 		public static bool Contains( RegulationID _regulationID ) {
 			return dictFormat != null && dictFormat.ContainsKey( _regulationID );
