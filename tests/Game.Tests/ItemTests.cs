@@ -368,6 +368,8 @@ namespace Game.Tests
 			Assert.Equal("SCRATCH_DIALOG_NAME_FUN", list[0].Name);
 			Assert.Equal(2, banners.Count);
 			Assert.Equal(new[] { 1 }, ItemSerializer.ScratchSerializer.Scratch.GetScrachListResponse(categories, false, true, ref banners, true).Select(s => s.No));
+			var pickupFirst = new List<GachaCategory> { new GachaCategory { gachaNo = 3, gachaType = 20 }, new GachaCategory { gachaNo = 1, gachaType = 0 } };
+			Assert.Equal(new[] { 3, 1 }, ItemSerializer.ScratchSerializer.Scratch.GetScrachListResponse(pickupFirst, false, true, ref banners).Select(s => s.No));
 		}
 
 		[Fact]

@@ -446,9 +446,9 @@ namespace ItemSerializer.ScratchSerializer{
 		}
 
 		/// <summary>
-		/// If a pickup entry (type 20) exists, index 0 stays first, the pickup becomes index 1, and
-		/// the remaining non-pickup entries follow from index 1 onward; otherwise the input is
-		/// returned unchanged.
+		/// If a pickup entry (type 20) exists after index 0, index 0 stays first, the pickup becomes
+		/// index 1, and the remaining non-pickup entries follow from index 2 onward; otherwise the
+		/// input is returned unchanged.
 		/// </summary>
 		static List<GachaCategory> GetPickupSorted(List<GachaCategory> _response){
 		
@@ -465,7 +465,7 @@ namespace ItemSerializer.ScratchSerializer{
 				}
 			}
 			
-			if(_pickup == null){
+			if(_pickup == null || _pickup == _response[0]){
 				return _response;
 			}
 		
